@@ -1,0 +1,12 @@
+namespace GalacticThunder
+{
+    /// <summary>
+    /// The weapon the player currently has selected.
+    /// </summary>
+    enum ActiveWeapon
+    {
+        Cannon,
+        Missile,
+        Flame
+    }
+}

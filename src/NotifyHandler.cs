@@ -1,0 +1,5 @@
+namespace GalacticThunder
+{
+    // Define a general notify action.
+    delegate void NotifyHandler();
+}
