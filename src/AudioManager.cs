@@ -70,7 +70,7 @@ namespace GalacticThunder
         /// Only a request for LargeExplosionOne is rotated. Asking for LargeExplosionTwo to Five
         /// plays that exact sound.
         /// </summary>
-        public static void PlaySound(SoundName name, float volume, float pitch, float pan)
+        public static void PlaySound(SoundName name, float volume, float pitch = 0, float pan = 0)
         {
             // Swap between five different explosion sounds
             // to create a sense of variety.

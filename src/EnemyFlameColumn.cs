@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Utility;
 
 namespace GalacticThunder
 {

@@ -52,14 +52,18 @@ namespace GalacticThunder
             gateTrap.Speed = Config.AlienBaseForegroundSpeed;
 
            
-            // If animation is running, wait for end of current run
-            do
-            { 
-                
-            } while ( Sprite.Frame != 0);
-
-            Sprite.Direction = AnimationDirection.Stop;
+            // If animation is running, stop it at the end of the current run
+            if (Sprite.Frame == 0)
+                Sprite.Direction = AnimationDirection.Stop;
+            else
+                Sprite.Loop += new NotifyHandler(Sprite_Loop);
             cooldownTimer.Start(Config.GateTrapCooldownDuration);
+        }
+
+        void Sprite_Loop()
+        {
+            Sprite.Loop -= new NotifyHandler(Sprite_Loop);
+            Sprite.Direction = AnimationDirection.Stop;
         }
 
         #region Remove and Pause

@@ -246,5 +246,4 @@ namespace GalacticThunder
 		#endregion
 	}
     
-    enum BossFiveMainActiveWeapon { Top, Bottom };
 }

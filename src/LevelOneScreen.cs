@@ -1,0 +1,94 @@
+#region Using Statements
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Media;
+#endregion
+
+namespace GalacticThunder
+{
+    /// <summary>
+    /// Stage one: plays the LevelOne timeline over its own background and music.
+    /// </summary>
+    class LevelOneScreen : LevelScreen
+    {
+        private LevelOne levelOne;
+
+        private ParallaxingBackground spaceStation;
+
+        /// <summary>
+        /// This is the constructor for our Level 1 screen
+        /// </summary>
+        public LevelOneScreen()
+        {
+            this.TransitionOnTime = TimeSpan.FromSeconds(1.5);
+            this.TransitionOffTime = TimeSpan.FromSeconds(0.5);
+
+            levelOne = new LevelOne();
+            spaceStation = new ParallaxingBackground();
+
+            this.levelNumber = 1;
+        }
+
+        /// <summary>
+        /// Load our graphics content for our Level Screen
+        /// </summary>
+        public override void LoadContent()
+        {
+            if (content == null)
+                content = new ContentManager(ScreenManager.Game.Services, "Content");
+
+            levelSong = content.Load<Song>("Sound/msc_StageOne");
+            AudioManager.activeSong = levelSong;
+
+            //define and load background
+            levelMainBackground = content.Load<Texture2D>("Textures/Backgrounds/background_stageOne");
+            // The station's hull scrolls behind the floor and ceiling sections.
+            spaceStation.Initialize(content, "Textures/StageOne/background_spaceStation",
+                ScreenManager.GraphicsDevice.Viewport.Width, Config.SpaceStationBackgroundSpeed, true);
+
+            // once the load has finished, we use ResetElapsedTime to tell the game's
+            // timing mechanism that we have just finished a very long frame, and that
+            // it should not try to catch up.
+            ScreenManager.Game.ResetElapsedTime();
+
+            levelOne.BuildLevel();
+
+            // Spawn a ship
+            Player.SpawnShip(ControllingPlayer.Value);
+
+            // Play the background music
+            AudioManager.PlayMusic(levelSong, Config.MusicVolume);
+
+            //try and force garbage collection to prevent memory overload
+            GC.Collect();
+        }
+
+        public override void UnloadContent()
+        {
+            levelSong.Dispose();
+            levelMainBackground.Dispose();
+        }
+
+        public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
+        {
+            base.Update(gameTime, otherScreenHasFocus, false);
+
+            if (IsActive)
+            {
+                Level.SpawnTimer += gameTime.ElapsedGameTime.TotalSeconds;
+
+                // Update our Level class
+                levelOne.Update();
+
+                spaceStation.Update();
+            }
+        }
+
+        protected override void DrawBackground(SpriteBatch spriteBatch)
+        {
+            spaceStation.Draw(spriteBatch);
+        }
+    }
+}

@@ -1,0 +1,296 @@
+using System;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Xunit;
+
+namespace GalacticThunder.Tests
+{
+    /// <summary>
+    /// Enemies and bosses, created by the level timelines and bosses that call them and driven
+    /// frame by frame as a level drives them: Timer.Update, Node.UpdateNodes, Node.RemoveDead.
+    /// </summary>
+    [Collection("Game")]
+    public class EnemiesTests
+    {
+        static readonly TimeSpan Frame = TimeSpan.FromSeconds(1.0 / 60);
+
+        readonly GameFixture fixture;
+        TimeSpan total;
+
+        public EnemiesTests(GameFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        /// <summary>
+        /// A timeline whose entries all come at time 0 at mid-height, spawned through
+        /// Level.SpawnItem as a level's timeline spawns them.
+        /// </summary>
+        class TimelineLevel : Level
+        {
+            readonly float speed;
+            readonly ItemType[] types;
+
+            public TimelineLevel(float speed, params ItemType[] types)
+            {
+                this.speed = speed;
+                this.types = types;
+            }
+
+            public override void BuildLevel()
+            {
+                foreach (ItemType type in types)
+                {
+                    AddItem(type, ViewCenter, speed);
+                }
+            }
+        }
+
+        void Step(int frames = 1)
+        {
+            for (int i = 0; i < frames; i++)
+            {
+                total += Frame;
+                GameTime gameTime = new GameTime(total, Frame);
+                Timer.Update(gameTime);
+                Node.UpdateNodes(gameTime);
+                Node.RemoveDead();
+            }
+        }
+
+        void StepSeconds(double seconds)
+        {
+            Step((int)Math.Ceiling(seconds * 60));
+        }
+
+        /// <summary>
+        /// A fresh game; the level's timeline runs up to the given time.
+        /// </summary>
+        static void RunTimeline(Level level, double time)
+        {
+            level.BuildLevel();
+            Level.SpawnTimer = time;
+            level.Update();
+        }
+
+        static T Spawn<T>(ItemType type, float speed)
+        {
+            Game1.ResetGame();
+            RunTimeline(new TimelineLevel(speed, type), 0);
+            return Node.Nodes.OfType<T>().Single();
+        }
+
+        static PlayerShip SpawnShip(Vector2 position)
+        {
+            Player.SpawnShip(PlayerIndex.One);
+            PlayerShip ship = Player.Players[0].Ship;
+            ship.Position = position;
+            return ship;
+        }
+
+        [Fact]
+        public void LevelOneSendsAsteroidsAndSpheresThatDieToPlayerFire()
+        {
+            fixture.Run(() =>
+            {
+                Game1.ResetGame();
+                PlayerShip ship = SpawnShip(new Vector2(200, Config.ScreenHeight / 2));
+                // Stray enemy fire must not end the ship before it has shot.
+                ship.MakeInvincible(60);
+
+                RunTimeline(new LevelOne(), 89);
+                Asteroid asteroid = Enemy.Enemies.OfType<Asteroid>().Last();
+                EnemySphere sphere = Enemy.Enemies.OfType<EnemySphere>().Last();
+                Assert.True(asteroid.Position.X > Config.ScreenWidth);
+                Assert.True(sphere.Position.X > Config.ScreenWidth);
+
+                ship.Perform(RecursiveShipFire.Action_StartFire, EventArgs.Empty);
+                foreach (Enemy target in new Enemy[] { asteroid, sphere })
+                {
+                    target.Position = ship.Position + new Vector2(300, 0);
+                    target.Speed = 0;
+                    for (int i = 0; i < 600 && !target.Dead; i++)
+                    {
+                        Step();
+                    }
+                    Assert.True(target.Dead);
+                }
+            });
+        }
+
+        [Fact]
+        public void SphereFiresAtThePlayer()
+        {
+            fixture.Run(() =>
+            {
+                EnemySphere sphere = Spawn<EnemySphere>(ItemType.EnemySphere, 0);
+                sphere.Position = new Vector2(1000, 200);
+                PlayerShip ship = SpawnShip(new Vector2(200, 600));
+
+                StepSeconds(Config.EnemySphereFireTimerInterval + 0.1);
+
+                ProjectileBullet bullet = Projectile.Projectiles.OfType<ProjectileBullet>().Single();
+                Vector2 towardShip = Vector2.Normalize(ship.Position - bullet.Position);
+                Assert.True(Vector2.Dot(bullet.Direction, towardShip) > 0.99f);
+            });
+        }
+
+        [Fact]
+        public void BombDropDropsBombsThatBurstOnPlayers()
+        {
+            fixture.Run(() =>
+            {
+                BombDrop bombDrop = Spawn<BombDrop>(ItemType.StageSix_BombDrop, 0);
+                bombDrop.Position = new Vector2(Config.ScreenWidth / 2, 80);
+
+                // The bay opens after BombDropTimerInterval and drops every BombDropFireInterval.
+                for (int i = 0; i < 15 * 60 && !Projectile.Projectiles.OfType<BombDropBombs>().Any(); i++)
+                {
+                    Step();
+                }
+                BombDropBombs bomb = Projectile.Projectiles.OfType<BombDropBombs>().Single();
+                float dropHeight = bomb.Position.Y;
+                Step();
+                Assert.True(bomb.Position.Y > dropHeight);
+
+                PlayerShip ship = SpawnShip(bomb.Position + new Vector2(0, 60));
+                int health = ship.Health + ship.Shield.Health;
+                for (int i = 0; i < 30 && !bomb.Dead; i++)
+                {
+                    Step();
+                }
+
+                Assert.True(bomb.Dead);
+                Assert.Equal(health - Config.DroppedBombDamage, ship.Health + ship.Shield.Health);
+            });
+        }
+
+        [Fact]
+        public void BossThreeFiresItsLaserAfterSwitchingFromItsGuns()
+        {
+            fixture.Run(() =>
+            {
+                Spawn<BossLevelThree>(ItemType.StageThreeBoss, 0);
+
+                int frames = 0;
+                for (; frames < 20 * 60 && !Projectile.Projectiles.OfType<ProjectileBossLaser>().Any(); frames++)
+                {
+                    Step();
+                }
+
+                // The guns come first; the switch comes at twice the fire interval, and the next
+                // fire tick starts the charge.
+                Assert.Single(Projectile.Projectiles.OfType<ProjectileBossLaser>());
+                Assert.True(frames / 60.0 > Config.StageThreeBossFireTimerInterval * 2 + Config.StageThreeBossLaserChargeTime);
+            });
+        }
+
+        [Fact]
+        public void BossFourLeftArmFiresOnlyOnceUnfolded()
+        {
+            fixture.Run(() =>
+            {
+                Spawn<BossLevelFour>(ItemType.StageFourBoss, 0);
+                BossFourLeftArm arm = BossLevelFour.BossFourSections.OfType<BossFourLeftArm>().Single();
+
+                arm.IsActive = true;
+                arm.StartFire();
+                Assert.Empty(EnemyShip.EnemyShips.OfType<ProjectileBossFourMissile>());
+
+                for (int i = 0; i < 120 && !arm.InFiringPosition; i++)
+                {
+                    Step();
+                }
+                Assert.True(arm.InFiringPosition);
+                Assert.Equal(6, arm.Sprite.Frame);
+                arm.StartFire();
+                Assert.Single(EnemyShip.EnemyShips.OfType<ProjectileBossFourMissile>());
+
+                arm.IsActive = false;
+                Step();
+                Assert.False(arm.InFiringPosition);
+            });
+        }
+
+        [Fact]
+        public void BossFiveFiresLaserBurstsThenMissileBursts()
+        {
+            fixture.Run(() =>
+            {
+                Spawn<BossLevelFive>(ItemType.StageFiveBoss, Config.StageFiveBossEntranceMovementSpeed);
+
+                StepSeconds(Config.StageFiveBossFireTimerInterval + 0.1);
+                Assert.NotEmpty(Projectile.Projectiles.OfType<ProjectileBossFiveLaser>());
+                Assert.Empty(Projectile.Projectiles.OfType<ProjectileBossFiveMissile>());
+
+                // After at most four laser bursts the missiles take over at the next fire tick.
+                StepSeconds(Config.StageFiveBossFireTimerInterval * 4 + 1);
+                Assert.NotEmpty(Projectile.Projectiles.OfType<ProjectileBossFiveMissile>());
+            });
+        }
+
+        [Fact]
+        public void BeatingBossFiveShowsStageClearThenCompletesTheLevel()
+        {
+            fixture.Run(() =>
+            {
+                LevelScreen.LevelComplete = false;
+                BossLevelFive boss = Spawn<BossLevelFive>(ItemType.StageFiveBoss, Config.StageFiveBossEntranceMovementSpeed);
+
+                boss.TakeDamage(boss.Health);
+                StepSeconds(4.9);
+                Assert.Empty(StageClearWording.StageClearWords);
+                StepSeconds(0.2);
+                StageClearWording stageClear = StageClearWording.StageClearWords.Single();
+                Assert.False(LevelScreen.LevelComplete);
+
+                for (int i = 0; i < 600 && !stageClear.Dead; i++)
+                {
+                    Step();
+                }
+                Assert.True(stageClear.Dead);
+                Assert.True(LevelScreen.LevelComplete);
+                LevelScreen.LevelComplete = false;
+            });
+        }
+
+        [Fact]
+        public void GlassOrbStopsWithTheCoreAndShattersWhenItsGeneratorsFall()
+        {
+            fixture.Run(() =>
+            {
+                // As LevelSix schedules them: the orb, then the core, at one height and speed.
+                Game1.ResetGame();
+                RunTimeline(new TimelineLevel(Config.StageSixForegroundSpeed,
+                    ItemType.StageSix_FinalBossGlassOrb, ItemType.StageSix_FinalBossCore), 0);
+                FinalBossGlassOrb orb = EnemyShip.EnemyShips.OfType<FinalBossGlassOrb>().Single();
+                FinalBossCore core = EnemyShip.EnemyShips.OfType<FinalBossCore>().Single();
+
+                for (int i = 0; i < 600 && !FinalBossCore.FinalBossReady; i++)
+                {
+                    Step();
+                }
+                Vector2 stop = orb.Position;
+                Step(10);
+                Assert.Equal(stop, orb.Position);
+                Assert.Equal(0, core.Speed);
+                Assert.False(FinalBossCore.CoreDamageable);
+
+                // Shots on the glass do nothing.
+                orb.TakeDamage(Config.FinalBossCoreHealth);
+                Assert.False(orb.Dead);
+
+                var generators = Enemy.Enemies.OfType<FinalBossGenerator>().ToList();
+                Assert.Equal(2, generators.Count);
+                generators[0].TakeDamage(Config.FinalBossGeneratorHealth);
+                Step();
+                Assert.False(orb.Dead);
+
+                generators[1].TakeDamage(Config.FinalBossGeneratorHealth);
+                Step();
+                Assert.True(orb.Dead);
+                Assert.True(FinalBossCore.CoreDamageable);
+            });
+        }
+    }
+}
