@@ -38,14 +38,14 @@ namespace GalacticThunder
         }
 
         /// <summary>
-        /// Timers made during the update wait for the next one. A handler that replaces Timers
-        /// (Game1.ResetGame) ends the pass over the old list.
+        /// Runs from the end, as Node.UpdateNodes does, so timers made during the update are past
+        /// the cursor and wait for the next one. A handler that replaces Timers (Game1.ResetGame)
+        /// ends the pass over the old list.
         /// </summary>
         public static void Update(GameTime gameTime)
         {
             List<Timer> timers = Timers;
-            int count = timers.Count;
-            for (int i = 0; i < count && timers == Timers; i++)
+            for (int i = timers.Count - 1; i >= 0 && timers == Timers; i--)
             {
                 timers[i].Tick(gameTime.ElapsedGameTime.TotalSeconds);
             }

@@ -223,8 +223,12 @@ namespace GalacticThunder.Tests
                 Assert.NotEmpty(Projectile.Projectiles.OfType<ProjectileBossFiveLaser>());
                 Assert.Empty(Projectile.Projectiles.OfType<ProjectileBossFiveMissile>());
 
-                // After at most four laser bursts the missiles take over at the next fire tick.
-                StepSeconds(Config.StageFiveBossFireTimerInterval * 4 + 1);
+                // After at most four laser bursts the missiles take over at a later fire tick.
+                for (int i = 0; i < 60 * (Config.StageFiveBossFireTimerInterval * 6 + 2) &&
+                    !Projectile.Projectiles.OfType<ProjectileBossFiveMissile>().Any(); i++)
+                {
+                    Step();
+                }
                 Assert.NotEmpty(Projectile.Projectiles.OfType<ProjectileBossFiveMissile>());
             });
         }

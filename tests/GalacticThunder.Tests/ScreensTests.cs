@@ -52,7 +52,8 @@ namespace GalacticThunder.Tests
 
         /// <summary>
         /// A reset game with the screens Game1's constructor adds (the splash only if asked), with
-        /// the scripted input; the real input is put back after the body.
+        /// the scripted input, run for a frame, or without the splash until the menu is fully on;
+        /// the real input is put back after the body.
         /// </summary>
         void Start(bool withSplash, Action body)
         {
@@ -75,8 +76,13 @@ namespace GalacticThunder.Tests
                     if (withSplash)
                     {
                         manager.AddScreen(new SplashScreen(), null);
+                        fixture.Tick();
                     }
-                    fixture.Tick();
+                    else
+                    {
+                        // The menu fades fully on.
+                        fixture.Tick(0.5);
+                    }
 
                     body();
                 }
