@@ -158,6 +158,7 @@ namespace GalacticThunder
 
         public override void UnloadContent()
         {
+            MediaPlayer.Stop();
             endingTrack.Dispose();
             endingMainBackground.Dispose();
         }

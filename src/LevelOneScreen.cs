@@ -67,6 +67,9 @@ namespace GalacticThunder
 
         public override void UnloadContent()
         {
+            // Disposing the song while it still plays races MonoGame's streaming thread, which can
+            // leave the next Song loaded unable to start; it is stopped first.
+            MediaPlayer.Stop();
             levelSong.Dispose();
             levelMainBackground.Dispose();
         }

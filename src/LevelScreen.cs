@@ -122,6 +122,13 @@ namespace GalacticThunder
                 Timer.Update(gameTime);
                 // Dead nodes are removed only after nodes and timers have updated this frame.
                 Node.RemoveDead();
+
+                // With every player out of lives the run ends, as the pause menu's quit ends it.
+                if (!Array.Exists(Player.Players, player => player.isPlaying))
+                {
+                    LoadingScreen.Load(ScreenManager, false, null, new BackgroundScreen(), new MainMenuScreen());
+                    Game1.ResetGame();
+                }
             }
             else
             {

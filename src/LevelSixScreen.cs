@@ -126,6 +126,7 @@ namespace GalacticThunder
         {
             // Disposes the static songs as well. Any later use of them after unloading touches
             // disposed objects.
+            MediaPlayer.Stop();
             levelSong.Dispose();
             LevelSixScreen.SectionTwoMusic.Dispose();
             LevelSixScreen.SectionThreeMusic.Dispose();

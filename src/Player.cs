@@ -39,11 +39,16 @@ namespace GalacticThunder
         }
 
         /// <summary>
-        /// Gives the player a new ship from its own sheet.
+        /// Gives the player a new ship from its own sheet. A player who still has one keeps it, as
+        /// each level screen spawns its controlling player's ship on load, after the shop.
         /// </summary>
         public static void SpawnShip(PlayerIndex playerIndex)
         {
             Player player = Players[(int)playerIndex];
+            if (player.Ship != null)
+            {
+                return;
+            }
             player.Ship = new PlayerShip(Config.ShipSpriteSheets[(int)playerIndex]);
             player.Ship.Player = player;
             player.isPlaying = true;

@@ -347,6 +347,7 @@ namespace GalacticThunder
 
         public override void UnloadContent()
         {
+            MediaPlayer.Stop();
             purchaseScreenTrack.Dispose();
             purchaseScreenBackground.Dispose();
         }

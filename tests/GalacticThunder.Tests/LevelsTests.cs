@@ -102,10 +102,29 @@ namespace GalacticThunder.Tests
         }
 
         [Fact]
-        public void LevelCompleteLoadsTheShopForTheNextLevel()
+        public void LosingTheLastShipWithNoLivesLeftEndsTheRunAtTheMainMenu()
+        {
+            Play(new LevelOneScreen(), input =>
+            {
+                Player.Players[0].LivesRemaining = 0;
+                Player.Players[0].Ship.TakeDamage(Config.ShipHealth);
+                fixture.Tick(0.9);
+                Assert.Contains(Screens, screen => screen is LevelOneScreen);
+
+                fixture.Tick(2);
+                Assert.DoesNotContain(Screens, screen => screen is LevelScreen);
+                Assert.Contains(Screens, screen => screen is MainMenuScreen);
+                Assert.Equal(3, Player.Players[0].LivesRemaining);
+            });
+        }
+
+        [Fact]
+        public void LevelCompleteLoadsTheShopAndReadyTheNextLevelWithTheSameShip()
         {
             Play(new LevelTwoScreen(), input =>
             {
+                PlayerShip ship = Player.Players[0].Ship;
+
                 LevelScreen.LevelComplete = true;
                 fixture.Tick(1.0);
 
@@ -113,6 +132,18 @@ namespace GalacticThunder.Tests
                 Assert.Equal(3, PowerupPurchaseScreen.levelNum);
                 Assert.IsType<PowerupPurchaseScreen>(Screens.Last());
                 Assert.DoesNotContain(Screens, s => s is LevelScreen);
+
+                // Up wraps to Ready, the last entry.
+                input.Keys = new[] { Keys.Up };
+                fixture.Tick();
+                input.Keys = new[] { Keys.Enter };
+                fixture.Tick();
+                input.Keys = new Keys[0];
+                fixture.Tick(1.0);
+
+                Assert.IsType<LevelThreeScreen>(Screens.Last());
+                Assert.Same(ship, Player.Players[0].Ship);
+                Assert.Equal(new[] { ship }, PlayerShip.PlayerShips.OfType<PlayerShip>());
             });
         }
 
@@ -278,7 +309,8 @@ namespace GalacticThunder.Tests
                 Assert.True(Level.SpawnTimer > spawnTime);
                 Assert.True(HUD.isVisible);
                 // The trigger was let go while paused: the ship no longer fires.
-                Assert.Empty(Projectile.Projectiles.OfType<ProjectileBullet>().Where(b => b.Position.X < ship.Position.X + 100));
+                Assert.DoesNotContain(Projectile.Projectiles.OfType<ProjectileBullet>(),
+                    b => b.Direction.X > 0 && b.Position.X < ship.Position.X + 100);
             });
         }
     }
