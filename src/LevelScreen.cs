@@ -31,6 +31,14 @@ namespace GalacticThunder
         protected float pauseAlpha;
 
         /// <summary>
+        /// The timeline, song and main background that a level screen sets in its constructor for
+        /// LoadContent and Update here; LevelSixScreen loads and runs its own instead.
+        /// </summary>
+        protected Level level;
+        protected string levelSongName;
+        protected string levelBackgroundName;
+
+        /// <summary>
         /// Set by the boss's StageClearWording once the banner is gone. Static, so it is cleared
         /// again as the next screen loads.
         /// </summary>
@@ -45,6 +53,9 @@ namespace GalacticThunder
         /// </summary>
         public LevelScreen()
         {
+            this.TransitionOnTime = TimeSpan.FromSeconds(1.5);
+            this.TransitionOffTime = TimeSpan.FromSeconds(0.5);
+
             Level.SpawnTimer = 0;
         }
 
@@ -85,6 +96,46 @@ namespace GalacticThunder
 
         #region XNA Methods
 
+        /// <summary>
+        /// Loads the level's song and background, builds its timeline, spawns the controlling
+        /// player's ship and starts the music, as LevelSixScreen does.
+        /// </summary>
+        public override void LoadContent()
+        {
+            if (content == null)
+                content = new ContentManager(ScreenManager.Game.Services, "Content");
+
+            levelSong = content.Load<Song>(levelSongName);
+            AudioManager.activeSong = levelSong;
+
+            levelMainBackground = content.Load<Texture2D>(levelBackgroundName);
+
+            // once the load has finished, we use ResetElapsedTime to tell the game's
+            // timing mechanism that we have just finished a very long frame, and that
+            // it should not try to catch up.
+            ScreenManager.Game.ResetElapsedTime();
+
+            level.BuildLevel();
+
+            // Spawn a ship
+            Player.SpawnShip(ControllingPlayer.Value);
+
+            // Play the background music
+            AudioManager.PlayMusic(levelSong, Config.MusicVolume);
+
+            //try and force garbage collection to prevent memory overload
+            GC.Collect();
+        }
+
+        public override void UnloadContent()
+        {
+            // Disposing the song while it still plays races MonoGame's streaming thread, which can
+            // leave the next Song loaded unable to start; it is stopped first.
+            MediaPlayer.Stop();
+            levelSong.Dispose();
+            levelMainBackground.Dispose();
+        }
+
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             if (LevelComplete)
@@ -105,9 +156,9 @@ namespace GalacticThunder
                 }
             }
 
-            // The level screens pass false for coveredByOtherScreen, so the pause menu on top is
-            // seen through otherScreenHasFocus.
-            base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
+            // false is passed for coveredByOtherScreen, as LevelSixScreen passes it, so the level
+            // stays drawn under the pause menu.
+            base.Update(gameTime, otherScreenHasFocus, false);
 
             // Gradually fade in or out depending on whether we are covered by the pause screen.
             if (coveredByOtherScreen || otherScreenHasFocus)
@@ -122,6 +173,12 @@ namespace GalacticThunder
                 Timer.Update(gameTime);
                 // Dead nodes are removed only after nodes and timers have updated this frame.
                 Node.RemoveDead();
+
+                if (level != null)
+                {
+                    Level.SpawnTimer += gameTime.ElapsedGameTime.TotalSeconds;
+                    level.Update();
+                }
 
                 // With every player out of lives the run ends, as the pause menu's quit ends it.
                 if (!Array.Exists(Player.Players, player => player.isPlaying))

@@ -1,11 +1,3 @@
-#region Using Statements
-using System;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.Media;
-#endregion
-
 namespace GalacticThunder
 {
     /// <summary>
@@ -13,72 +5,16 @@ namespace GalacticThunder
     /// </summary>
     class LevelThreeScreen : LevelScreen
     {
-        private LevelThree levelThree;
-
         /// <summary>
         /// This is the constructor for our Level 3 screen
         /// </summary>
         public LevelThreeScreen()
         {
-            this.TransitionOnTime = TimeSpan.FromSeconds(1.5);
-            this.TransitionOffTime = TimeSpan.FromSeconds(0.5);
-
-            levelThree = new LevelThree();
+            level = new LevelThree();
+            levelSongName = "Sound/msc_StageThree";
+            levelBackgroundName = "Textures/Backgrounds/background_stageThree";
 
             this.levelNumber = 3;
-        }
-
-        /// <summary>
-        /// Load our graphics content for our Level Screen
-        /// </summary>
-        public override void LoadContent()
-        {
-            if (content == null)
-                content = new ContentManager(ScreenManager.Game.Services, "Content");
-
-            levelSong = content.Load<Song>("Sound/msc_StageThree");
-            AudioManager.activeSong = levelSong;
-
-            //define and load background
-            levelMainBackground = content.Load<Texture2D>("Textures/Backgrounds/background_stageThree");
-
-            // once the load has finished, we use ResetElapsedTime to tell the game's
-            // timing mechanism that we have just finished a very long frame, and that
-            // it should not try to catch up.
-            ScreenManager.Game.ResetElapsedTime();
-
-            levelThree.BuildLevel();
-
-            // Spawn a ship
-            Player.SpawnShip(ControllingPlayer.Value);
-
-            // Play the background music
-            AudioManager.PlayMusic(levelSong, Config.MusicVolume);
-
-            //try and force garbage collection to prevent memory overload
-            GC.Collect();
-        }
-
-        public override void UnloadContent()
-        {
-            // Disposing the song while it still plays races MonoGame's streaming thread, which can
-            // leave the next Song loaded unable to start; it is stopped first.
-            MediaPlayer.Stop();
-            levelSong.Dispose();
-            levelMainBackground.Dispose();
-        }
-
-        public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
-        {
-            base.Update(gameTime, otherScreenHasFocus, false);
-
-            if (IsActive)
-            {
-                Level.SpawnTimer += gameTime.ElapsedGameTime.TotalSeconds;
-
-                // Update our Level class
-                levelThree.Update();
-            }
         }
     }
 }

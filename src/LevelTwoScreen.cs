@@ -1,11 +1,3 @@
-#region Using Statements
-using System;
-using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.Media;
-#endregion
-
 namespace GalacticThunder
 {
     /// <summary>
@@ -13,72 +5,16 @@ namespace GalacticThunder
     /// </summary>
     class LevelTwoScreen : LevelScreen
     {
-        private LevelTwo levelTwo;
-
         /// <summary>
         /// This is the constructor for our Level 2 screen
         /// </summary>
         public LevelTwoScreen()
         {
-            this.TransitionOnTime = TimeSpan.FromSeconds(1.5);
-            this.TransitionOffTime = TimeSpan.FromSeconds(0.5);
-
-            levelTwo = new LevelTwo();
+            level = new LevelTwo();
+            levelSongName = "Sound/msc_StageTwo";
+            levelBackgroundName = "Textures/Backgrounds/background_stageTwo";
 
             this.levelNumber = 2;
-        }
-
-        /// <summary>
-        /// Load our graphics content for our Level Screen
-        /// </summary>
-        public override void LoadContent()
-        {
-            if (content == null)
-                content = new ContentManager(ScreenManager.Game.Services, "Content");
-
-            levelSong = content.Load<Song>("Sound/msc_StageTwo");
-            AudioManager.activeSong = levelSong;
-
-            //define and load background
-            levelMainBackground = content.Load<Texture2D>("Textures/Backgrounds/background_stageTwo");
-
-            // once the load has finished, we use ResetElapsedTime to tell the game's
-            // timing mechanism that we have just finished a very long frame, and that
-            // it should not try to catch up.
-            ScreenManager.Game.ResetElapsedTime();
-
-            levelTwo.BuildLevel();
-
-            // Spawn a ship
-            Player.SpawnShip(ControllingPlayer.Value);
-
-            // Play the background music
-            AudioManager.PlayMusic(levelSong, Config.MusicVolume);
-
-            //try and force garbage collection to prevent memory overload
-            GC.Collect();
-        }
-
-        public override void UnloadContent()
-        {
-            // Disposing the song while it still plays races MonoGame's streaming thread, which can
-            // leave the next Song loaded unable to start; it is stopped first.
-            MediaPlayer.Stop();
-            levelSong.Dispose();
-            levelMainBackground.Dispose();
-        }
-
-        public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
-        {
-            base.Update(gameTime, otherScreenHasFocus, false);
-
-            if (IsActive)
-            {
-                Level.SpawnTimer += gameTime.ElapsedGameTime.TotalSeconds;
-
-                // Update our Level class
-                levelTwo.Update();
-            }
         }
     }
 }
