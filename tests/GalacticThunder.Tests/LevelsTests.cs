@@ -21,30 +21,6 @@ namespace GalacticThunder.Tests
         }
 
         /// <summary>
-        /// Reads scripted keys for pad one (no pad one is connected) and scripted pads two to four.
-        /// </summary>
-        class ScriptedInput : InputState
-        {
-            public Keys[] Keys = new Keys[0];
-            public GamePadState[] Pads = new GamePadState[MaxInputs];
-
-            internal override GamePadState ReadGamePad(PlayerIndex playerIndex)
-            {
-                return Pads[(int)playerIndex];
-            }
-
-            internal override KeyboardState ReadKeyboard()
-            {
-                return new KeyboardState(Keys);
-            }
-        }
-
-        static GamePadState Pad(params Buttons[] buttons)
-        {
-            return new GamePadState(Vector2.Zero, Vector2.Zero, 0, 0, buttons);
-        }
-
-        /// <summary>
         /// A fresh game with no screens but the given level, controlled by player one, run for one
         /// frame with the scripted input; the real input is put back after the body.
         /// </summary>
@@ -192,7 +168,7 @@ namespace GalacticThunder.Tests
         {
             Play(new LevelOneScreen(), input =>
             {
-                input.Pads[1] = Pad(Buttons.Start);
+                input.Pads[1] = ScriptedInput.Pad(Buttons.Start);
                 fixture.Tick();
 
                 PlayerShip joined = Player.Players[1].Ship;
@@ -201,9 +177,9 @@ namespace GalacticThunder.Tests
                 Assert.IsAssignableFrom<LevelScreen>(Screens.Last());
 
                 // A second Start on a joined, non-controlling pad neither respawns nor pauses.
-                input.Pads[1] = Pad();
+                input.Pads[1] = ScriptedInput.Pad();
                 fixture.Tick();
-                input.Pads[1] = Pad(Buttons.Start);
+                input.Pads[1] = ScriptedInput.Pad(Buttons.Start);
                 fixture.Tick();
 
                 Assert.Same(joined, Player.Players[1].Ship);
@@ -218,7 +194,7 @@ namespace GalacticThunder.Tests
             {
                 Player.Players[2].isActive = false;
 
-                input.Pads[2] = Pad(Buttons.Start);
+                input.Pads[2] = ScriptedInput.Pad(Buttons.Start);
                 fixture.Tick();
 
                 Assert.Null(Player.Players[2].Ship);

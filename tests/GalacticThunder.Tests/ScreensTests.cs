@@ -24,30 +24,6 @@ namespace GalacticThunder.Tests
             this.fixture = fixture;
         }
 
-        /// <summary>
-        /// Reads scripted keys and scripted pads; a pad left at its default is not connected.
-        /// </summary>
-        class ScriptedInput : InputState
-        {
-            public Keys[] Keys = new Keys[0];
-            public GamePadState[] Pads = new GamePadState[MaxInputs];
-
-            internal override GamePadState ReadGamePad(PlayerIndex playerIndex)
-            {
-                return Pads[(int)playerIndex];
-            }
-
-            internal override KeyboardState ReadKeyboard()
-            {
-                return new KeyboardState(Keys);
-            }
-        }
-
-        static GamePadState Pad(params Buttons[] buttons)
-        {
-            return new GamePadState(Vector2.Zero, Vector2.Zero, 0, 0, buttons);
-        }
-
         ScriptedInput input;
 
         /// <summary>
@@ -379,16 +355,16 @@ namespace GalacticThunder.Tests
             ScriptedInput state = new ScriptedInput();
             PlayerIndex playerIndex;
 
-            state.Pads[1] = Pad(Buttons.A);
+            state.Pads[1] = ScriptedInput.Pad(Buttons.A);
             state.Update();
             Assert.True(state.IsNewButtonPress(Buttons.A, PlayerIndex.Two, out playerIndex));
 
             state.Update();
             Assert.False(state.IsNewButtonPress(Buttons.A, PlayerIndex.Two, out playerIndex));
 
-            state.Pads[1] = Pad();
+            state.Pads[1] = ScriptedInput.Pad();
             state.Update();
-            state.Pads[1] = Pad(Buttons.A);
+            state.Pads[1] = ScriptedInput.Pad(Buttons.A);
             state.Update();
             Assert.True(state.IsNewButtonPress(Buttons.A, PlayerIndex.Two, out playerIndex));
         }
@@ -399,7 +375,7 @@ namespace GalacticThunder.Tests
             ScriptedInput state = new ScriptedInput();
             PlayerIndex playerIndex;
 
-            state.Pads[2] = Pad(Buttons.A);
+            state.Pads[2] = ScriptedInput.Pad(Buttons.A);
             state.Update();
 
             Assert.True(state.IsMenuSelect(null, out playerIndex));
@@ -427,7 +403,7 @@ namespace GalacticThunder.Tests
             Assert.False(noPad.IsNewButtonPress(Buttons.Start, PlayerIndex.Two, out playerIndex));
 
             ScriptedInput padOne = new ScriptedInput();
-            padOne.Pads[0] = Pad();
+            padOne.Pads[0] = ScriptedInput.Pad();
             padOne.Keys = new[] { Keys.Enter };
             padOne.Update();
 
