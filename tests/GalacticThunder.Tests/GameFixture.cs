@@ -66,7 +66,8 @@ namespace GalacticThunder.Tests
         internal void Tick(double seconds = 1.0 / 60)
         {
             TimeSpan step = TimeSpan.FromSeconds(1.0 / 60);
-            for (double t = 0; t < seconds - 1e-9; t += step.TotalSeconds)
+            int frames = Math.Max(1, (int)Math.Round(seconds * 60));
+            for (int i = 0; i < frames; i++)
             {
                 total += step;
                 GameTime gameTime = new GameTime(total, step);
