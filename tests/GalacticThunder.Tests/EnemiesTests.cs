@@ -213,6 +213,22 @@ namespace GalacticThunder.Tests
         }
 
         [Fact]
+        public void BulletLevelWithBossFourCoreHurtsTheBoss()
+        {
+            fixture.Run(() =>
+            {
+                BossLevelFour boss = Spawn<BossLevelFour>(ItemType.StageFourBoss, 0);
+                BossFourCore core = Node.Nodes.OfType<BossFourCore>().Single();
+                int health = boss.Health;
+
+                ProjectileBullet.FireBullet(new Vector2(1, 0), new Vector2(core.Position.X - 200, core.Position.Y));
+                StepSeconds(0.5);
+
+                Assert.Equal(health - Config.PlayerBulletDamage, boss.Health);
+            });
+        }
+
+        [Fact]
         public void BossFiveFiresLaserBurstsThenMissileBursts()
         {
             fixture.Run(() =>
