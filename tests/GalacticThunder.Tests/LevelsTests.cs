@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
 using Xunit;
 
 namespace GalacticThunder.Tests
@@ -274,6 +275,7 @@ namespace GalacticThunder.Tests
                 Assert.Equal(position, ship.Position);
                 Assert.Equal(bullets, Projectile.Projectiles.OfType<ProjectileBullet>().Count());
                 Assert.False(HUD.isVisible);
+                Assert.Equal(MediaState.Paused, MediaPlayer.State);
 
                 // Resume is the first entry.
                 input.Keys = new[] { Keys.Enter };
@@ -284,6 +286,7 @@ namespace GalacticThunder.Tests
                 Assert.IsType<LevelOneScreen>(Screens.Last());
                 Assert.True(Level.SpawnTimer > spawnTime);
                 Assert.True(HUD.isVisible);
+                Assert.Equal(MediaState.Playing, MediaPlayer.State);
                 // The trigger was let go while paused: the ship no longer fires.
                 Assert.DoesNotContain(Projectile.Projectiles.OfType<ProjectileBullet>(),
                     b => b.Direction.X > 0 && b.Position.X < ship.Position.X + 100);
