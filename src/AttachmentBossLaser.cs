@@ -13,7 +13,6 @@ namespace GalacticThunder
         public AttachmentBossLaser(SpriteSheet spriteSheet) : base(spriteSheet)
         {
             Weapon = new WeaponSingle(this);
-            Weapon.Direction = new Vector2(-1, 0);
         }
 
         public override void StartFire()

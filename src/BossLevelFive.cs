@@ -301,6 +301,9 @@ namespace GalacticThunder
 			// Stopped first so only one stage-clear wording is created.
 			levelCompleteTriggerTimer.Stop();
 
+			// The backdrop goes with the boss, so it doesn't stay into the next level.
+			bossBackground.Remove();
+
 			StageClearWording stageClear = new StageClearWording(Config.StageClearSpriteSheet, 5);
 			stageClear.Position = new Vector2(Config.ScreenWidth / 2, Config.ScreenHeight / 2);
 			stageClear.Direction = new Vector2(0, 0);

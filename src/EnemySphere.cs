@@ -38,7 +38,6 @@ namespace GalacticThunder
             FireAction = new FireAction(FireBullet);
             // One shot per tick; fireTimer_Fire aims it first.
             Weapon = new WeaponSingle(this);
-            Weapon.Direction = new Vector2(-1, 0);
 
             fireTimer = new Timer();
             fireTimer.Fire += new NotifyHandler(fireTimer_Fire);

@@ -67,8 +67,6 @@ namespace GalacticThunder
 
             if (inPosition)
             {
-                Speed = 0f;
-
                 if (topGenerator.Dead && bottomGenerator.Dead && !Dead)
                 {
                     // With the generators gone the glass shatters and the core is exposed.

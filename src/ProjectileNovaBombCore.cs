@@ -117,7 +117,7 @@ namespace GalacticThunder
                 }
                 shard.Position = burstPosition;
                 shard.Direction = new Vector2((float)Math.Cos(angle), (float)Math.Sin(angle));
-                shard.ExplosionSpriteSheet = null;
+                shard.ExplosionSpriteSheet = Config.ShardExplosion;
                 // Shards hit only enemies.
                 shard.CollisionList = Enemy.Enemies;
                 shard.Damage = Config.NovaShardDamage;

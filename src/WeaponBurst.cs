@@ -24,6 +24,13 @@ namespace GalacticThunder
 
         void timer_Fire()
         {
+            // A burst still running when its ship is removed ends there.
+            if (Ship.Dead)
+            {
+                timer.Stop();
+                return;
+            }
+
             Fire();
             FireCount++;
             // The last shot of the burst stops the timer.

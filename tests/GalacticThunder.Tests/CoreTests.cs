@@ -23,29 +23,32 @@ namespace GalacticThunder.Tests
         [Fact]
         public void TimerFiresEveryIntervalUntilStoppedAndRestartsFromZero()
         {
-            int fired = 0;
-            Timer timer = new Timer();
-            timer.Fire += () => fired++;
+            fixture.Run(() =>
+            {
+                Game1.ResetGame();
+                int fired = 0;
+                Timer timer = new Timer();
+                timer.Fire += () => fired++;
 
-            timer.Start(1);
-            Timer.Update(Seconds(0.6));
-            Assert.Equal(0, fired);
-            Timer.Update(Seconds(0.6));
-            Assert.Equal(1, fired);
+                timer.Start(1);
+                Timer.Update(Seconds(0.6));
+                Assert.Equal(0, fired);
+                Timer.Update(Seconds(0.6));
+                Assert.Equal(1, fired);
 
-            // A restart counts the interval from zero again.
-            Timer.Update(Seconds(0.7));
-            timer.Start(1);
-            Timer.Update(Seconds(0.9));
-            Assert.Equal(1, fired);
-            Timer.Update(Seconds(0.1));
-            Assert.Equal(2, fired);
+                // A restart counts the interval from zero again.
+                Timer.Update(Seconds(0.7));
+                timer.Start(1);
+                Timer.Update(Seconds(0.9));
+                Assert.Equal(1, fired);
+                Timer.Update(Seconds(0.1));
+                Assert.Equal(2, fired);
 
-            timer.Stop();
-            Timer.Update(Seconds(5));
-            Assert.Equal(2, fired);
+                timer.Stop();
+                Timer.Update(Seconds(5));
+                Assert.Equal(2, fired);
+            });
         }
-    
 
         [Fact]
         public void NodeMovesAndAnimatesAndAnEffectEndsWhenItsAnimationLoops()

@@ -254,6 +254,12 @@ namespace GalacticThunder.Tests
                 Step(60);
 
                 Assert.Equal(3, shots);
+
+                // A burst still running when its ship is removed ends there.
+                weapon.StartFire();
+                ship.Remove();
+                Step(60);
+                Assert.Equal(4, shots);
             });
         }
 
