@@ -24,7 +24,7 @@ namespace GalacticThunder
         protected int levelNumber;
 
         /// <summary>
-        /// Set by the level screens; nothing reads it.
+        /// Set by LevelSixScreen; nothing reads it.
         /// </summary>
         protected int levelLengthInSeconds;
 
@@ -39,8 +39,8 @@ namespace GalacticThunder
         protected string levelBackgroundName;
 
         /// <summary>
-        /// Set by the boss's StageClearWording once the banner is gone. Static, so it is cleared
-        /// again as the next screen loads.
+        /// Set by the boss's StageClearWording once the banner is gone; Update clears it as it
+        /// loads the next screen.
         /// </summary>
         public static bool LevelComplete;
 
