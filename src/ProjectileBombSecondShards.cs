@@ -30,10 +30,10 @@ namespace GalacticThunder
             if (this.CollisionList != null)
             {
                 // Walked backwards so that if Collide removes an entry, the next one is not
-                // skipped.
+                // skipped; a boss's Collide can remove several, so i is checked against Count.
                 for (int i = this.CollisionList.Count - 1; i >= 0; i--)
                 {
-                    if (CheckCollisionSimple(this, this.CollisionList[i]))
+                    if (i < this.CollisionList.Count && CheckCollisionSimple(this, this.CollisionList[i]))
                     {
                         Collide(this.CollisionList[i]);
                     }

@@ -36,7 +36,7 @@ namespace GalacticThunder
             {
                 for (int i = CollisionList.Count - 1; i >= 0; --i)
                 {
-                    if (Node.CheckCollision(this, CollisionList[i]))
+                    if (i < CollisionList.Count && Node.CheckCollision(this, CollisionList[i]))
                     {
                         
                         Collide(CollisionList[i]);

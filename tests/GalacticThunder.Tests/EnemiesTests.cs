@@ -228,6 +228,60 @@ namespace GalacticThunder.Tests
             });
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BossTwoKilledByFlameOrNovaShardsTakesItsFlameColumnsAndPlayGoesOn(bool novaBomb)
+        {
+            fixture.Run(() =>
+            {
+                // The boss comes after its columns in Enemy.Enemies, so its Remove empties the
+                // list below the index the killing projectile is walking.
+                Game1.ResetGame();
+                RunTimeline(new TimelineLevel(0, ItemType.EnemyFlameColumn, ItemType.EnemyFlameColumn, ItemType.StageTwoBoss), 0);
+                BossLevelTwo boss = Enemy.Enemies.OfType<BossLevelTwo>().Single();
+                boss.Health = 1;
+                foreach (EnemyFlameColumn column in EnemyFlameColumn.EnemyFlameColumns)
+                {
+                    column.Position = new Vector2(Config.ScreenWidth, 0);
+                }
+
+                PlayerShip ship = SpawnShip(new Vector2(100, Config.ScreenHeight / 2));
+                ship.MakeInvincible(60);
+                new PowerupFlameThrower(Config.FlameThrowerPowerupSheet).Position = ship.Position;
+                Step();
+                if (novaBomb)
+                {
+                    // Above the bomb's path, so only its shards reach the boss; the first ring is
+                    // taken away as it bursts, so the second ring brings the boss down.
+                    boss.Position = new Vector2(Config.ScreenWidth / 2, boss.Sprite.Origin.Y + 1);
+                    ship.NovaBomb.StartFire();
+                    for (int i = 0; i < 120 && Projectile.Projectiles.OfType<ProjectileNovaBombCore>().Any(); i++)
+                    {
+                        Step();
+                    }
+                    foreach (Projectile shard in Projectile.Projectiles.Where(p => p.GetType() == typeof(Projectile)).ToList())
+                    {
+                        shard.Remove();
+                    }
+                }
+                else
+                {
+                    boss.Position = new Vector2(Config.ScreenWidth / 2, Config.ScreenHeight / 2);
+                    ship.FlameThrower.StartFire();
+                }
+                for (int i = 0; i < 180 && !boss.Dead; i++)
+                {
+                    Step();
+                }
+
+                Assert.True(boss.Dead);
+                Assert.Empty(Enemy.Enemies);
+                StepSeconds(5.1);
+                Assert.Single(StageClearWording.StageClearWords);
+            });
+        }
+
         [Fact]
         public void BossFiveFiresLaserBurstsThenMissileBursts()
         {
