@@ -181,7 +181,15 @@ namespace GalacticThunder
                 }
 
                 // With every player out of lives the run ends, as the pause menu's quit ends it.
-                if (!Array.Exists(Player.Players, player => player.isPlaying))
+                bool anyPlaying = false;
+                for (int i = 0; i < Player.Players.Length; i++)
+                {
+                    if (Player.Players[i].isPlaying)
+                    {
+                        anyPlaying = true;
+                    }
+                }
+                if (!anyPlaying)
                 {
                     LoadingScreen.Load(ScreenManager, false, null, new BackgroundScreen(), new MainMenuScreen());
                     Game1.ResetGame();

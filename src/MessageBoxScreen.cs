@@ -20,7 +20,6 @@ namespace GalacticThunder
         #region Events
 
         public event EventHandler<PlayerIndexEventArgs> Accepted;
-        public event EventHandler<PlayerIndexEventArgs> Cancelled;
 
         #endregion
 
@@ -64,9 +63,6 @@ namespace GalacticThunder
             }
             else if (input.IsMenuCancel(ControllingPlayer, out playerIndex))
             {
-                if (Cancelled != null)
-                    Cancelled(this, new PlayerIndexEventArgs(playerIndex));
-
                 ExitScreen();
             }
         }

@@ -32,7 +32,7 @@ namespace GalacticThunder
         /// <summary>
         /// Pixels the HUD moves for each arrow press; ChangeHudOffset keeps it between 0 and 75.
         /// </summary>
-        const float hudStep = 5;
+        const float HUD_STEP = 5;
 
         #endregion
 
@@ -133,15 +133,15 @@ namespace GalacticThunder
             PlayerIndex playerIndex;
 
             if (input.IsMenuUp(ControllingPlayer))
-                Config.ChangeHudOffset(0, -hudStep);
+                Config.ChangeHudOffset(0, -HUD_STEP);
             if (input.IsMenuDown(ControllingPlayer))
-                Config.ChangeHudOffset(0, hudStep);
+                Config.ChangeHudOffset(0, HUD_STEP);
             if (input.IsNewButtonPress(Buttons.DPadLeft, ControllingPlayer, out playerIndex) ||
                 input.IsNewButtonPress(Buttons.LeftThumbstickLeft, ControllingPlayer, out playerIndex))
-                Config.ChangeHudOffset(-hudStep, 0);
+                Config.ChangeHudOffset(-HUD_STEP, 0);
             if (input.IsNewButtonPress(Buttons.DPadRight, ControllingPlayer, out playerIndex) ||
                 input.IsNewButtonPress(Buttons.LeftThumbstickRight, ControllingPlayer, out playerIndex))
-                Config.ChangeHudOffset(hudStep, 0);
+                Config.ChangeHudOffset(HUD_STEP, 0);
 
             if (input.IsMenuSelect(ControllingPlayer, out playerIndex) ||
                 input.IsMenuCancel(ControllingPlayer, out playerIndex))
