@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -74,6 +75,17 @@ namespace GalacticThunder.Tests
                 ScreenManager.Update(gameTime);
                 ScreenManager.Draw(gameTime);
             }
+        }
+
+        /// <summary>
+        /// Holds the keys for one frame, then lets go for one. Call it from inside Run.
+        /// </summary>
+        internal void Press(ScriptedInput input, params Keys[] keys)
+        {
+            input.Keys = keys;
+            Tick();
+            input.Keys = new Keys[0];
+            Tick();
         }
 
         public void Dispose()

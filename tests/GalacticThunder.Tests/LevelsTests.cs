@@ -55,17 +55,6 @@ namespace GalacticThunder.Tests
             });
         }
 
-        /// <summary>
-        /// Holds the keys for one frame, then lets go for one.
-        /// </summary>
-        void Press(ScriptedInput input, params Keys[] keys)
-        {
-            input.Keys = keys;
-            fixture.Tick();
-            input.Keys = new Keys[0];
-            fixture.Tick();
-        }
-
         GameScreen[] Screens
         {
             get { return fixture.ScreenManager.GetScreens(); }
@@ -124,20 +113,20 @@ namespace GalacticThunder.Tests
                 // Add Bombs, the third entry: bought once, then refused for want of score.
                 int bombs = ship.BombCount;
                 Player.Players[0].Score = 10500;
-                Press(input, Keys.Down);
-                Press(input, Keys.Down);
-                Press(input, Keys.Enter);
+                fixture.Press(input, Keys.Down);
+                fixture.Press(input, Keys.Down);
+                fixture.Press(input, Keys.Enter);
                 Assert.Equal(500, Player.Players[0].Score);
                 Assert.Equal(bombs + 2, ship.BombCount);
-                Press(input, Keys.Enter);
+                fixture.Press(input, Keys.Enter);
                 Assert.Equal(500, Player.Players[0].Score);
                 Assert.Equal(bombs + 2, ship.BombCount);
 
                 // Up wraps to Ready, the last entry.
-                Press(input, Keys.Up);
-                Press(input, Keys.Up);
-                Press(input, Keys.Up);
-                Press(input, Keys.Enter);
+                fixture.Press(input, Keys.Up);
+                fixture.Press(input, Keys.Up);
+                fixture.Press(input, Keys.Up);
+                fixture.Press(input, Keys.Enter);
                 fixture.Tick(1.0);
 
                 Assert.IsType<LevelThreeScreen>(Screens.Last());

@@ -69,15 +69,9 @@ namespace GalacticThunder.Tests
             });
         }
 
-        /// <summary>
-        /// Holds the keys for one frame, then lets go for one.
-        /// </summary>
         void Press(params Keys[] keys)
         {
-            input.Keys = keys;
-            fixture.Tick();
-            input.Keys = new Keys[0];
-            fixture.Tick();
+            fixture.Press(input, keys);
         }
 
         GameScreen[] Screens
