@@ -12,10 +12,7 @@ namespace GalacticThunder.Tests
     [Collection("Game")]
     public class EnemiesTests
     {
-        static readonly TimeSpan Frame = TimeSpan.FromSeconds(1.0 / 60);
-
         readonly GameFixture fixture;
-        TimeSpan total;
 
         public EnemiesTests(GameFixture fixture)
         {
@@ -48,14 +45,7 @@ namespace GalacticThunder.Tests
 
         void Step(int frames = 1)
         {
-            for (int i = 0; i < frames; i++)
-            {
-                total += Frame;
-                GameTime gameTime = new GameTime(total, Frame);
-                Timer.Update(gameTime);
-                Node.UpdateNodes(gameTime);
-                Node.RemoveDead();
-            }
+            fixture.Step(frames);
         }
 
         void StepSeconds(double seconds)

@@ -20,6 +20,7 @@ namespace GalacticThunder.Tests
     {
         readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         readonly Thread thread;
+        static readonly TimeSpan Frame = TimeSpan.FromSeconds(1.0 / 60);
         TimeSpan total;
 
         internal Game1 Game;
@@ -66,14 +67,29 @@ namespace GalacticThunder.Tests
         /// </summary>
         internal void Tick(double seconds = 1.0 / 60)
         {
-            TimeSpan step = TimeSpan.FromSeconds(1.0 / 60);
             int frames = Math.Max(1, (int)Math.Round(seconds * 60));
             for (int i = 0; i < frames; i++)
             {
-                total += step;
-                GameTime gameTime = new GameTime(total, step);
+                total += Frame;
+                GameTime gameTime = new GameTime(total, Frame);
                 ScreenManager.Update(gameTime);
                 ScreenManager.Draw(gameTime);
+            }
+        }
+
+        /// <summary>
+        /// Runs the given frames of play as a level runs them: Timer.Update, Node.UpdateNodes,
+        /// Node.RemoveDead. Call it from inside Run.
+        /// </summary>
+        internal void Step(int frames = 1)
+        {
+            for (int i = 0; i < frames; i++)
+            {
+                total += Frame;
+                GameTime gameTime = new GameTime(total, Frame);
+                Timer.Update(gameTime);
+                Node.UpdateNodes(gameTime);
+                Node.RemoveDead();
             }
         }
 

@@ -12,10 +12,7 @@ namespace GalacticThunder.Tests
     [Collection("Game")]
     public class WeaponsTests
     {
-        static readonly TimeSpan Frame = TimeSpan.FromSeconds(1.0 / 60);
-
         readonly GameFixture fixture;
-        TimeSpan total;
 
         public WeaponsTests(GameFixture fixture)
         {
@@ -24,14 +21,7 @@ namespace GalacticThunder.Tests
 
         void Step(int frames = 1)
         {
-            for (int i = 0; i < frames; i++)
-            {
-                total += Frame;
-                GameTime gameTime = new GameTime(total, Frame);
-                Timer.Update(gameTime);
-                Node.UpdateNodes(gameTime);
-                Node.RemoveDead();
-            }
+            fixture.Step(frames);
         }
 
         /// <summary>
