@@ -171,6 +171,7 @@ namespace GalacticThunder
                 {
                     instances[i].Dispose();
                     instances.RemoveAt(i);
+                    i--;
                 }
             }
         }

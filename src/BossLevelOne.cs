@@ -129,6 +129,7 @@ namespace GalacticThunder
         /// </summary>
         private void pauseForFiring_Fire()
         {
+            pauseForFiring.Stop();
             int rnd = random.Next(8);
             
             switch (rnd)

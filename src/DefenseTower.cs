@@ -128,9 +128,9 @@ namespace GalacticThunder
             // Have to keep cannons from aiming upwards
             if(this.Weapon.Direction.Y >= 0)
             {
-                // With Y at or above zero the shot is flattened to horizontal. A target straight
-                // below (0, 1) therefore gives (0, 0), which moves nowhere.
-                this.Weapon.Direction = new Vector2(this.Weapon.Direction.X, 0);
+                // With Y at or above zero the shot is flattened to horizontal at full speed, toward
+                // the target's side; a target straight below gets the tower's first direction, left.
+                this.Weapon.Direction = new Vector2(this.Weapon.Direction.X > 0 ? 1 : -1, 0);
             }
 
             this.Weapon.StartFire();

@@ -133,6 +133,7 @@ namespace GalacticThunder
             LevelSixScreen.BossMusic.Dispose();
 
             levelMainBackground.Dispose();
+            content.Unload();
         }
 
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)

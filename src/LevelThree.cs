@@ -93,6 +93,7 @@ namespace GalacticThunder
             this.AddItem(ItemType.CommonWarShip, ViewCenter - 150, Config.CommonWarShipSpeed);
 
             this.timeCursor = 18;
+            this.AddItem(ItemType.Comet, Config.CometYPosition, Config.CometSpeed);
             this.AddItem(ItemType.EnemySphere, ViewCenter + 250, Config.EnemySphereSpeed);
             this.AddItem(ItemType.EnemySphere, ViewCenter - 250, Config.EnemySphereSpeed);
 

@@ -114,20 +114,20 @@ namespace GalacticThunder
                     // If Speeding left 
                     if (this.Speed <= 0)
                     {
-                        // With width 1000 moving left, a copy reaching -1000 jumps to 1000, behind
-                        // the other copy.
+                        // With width 1000 moving left, a copy reaching -1000 moves on by 2000, behind
+                        // the other copy; what it passed -1000 by is kept, so no gap opens.
                         if (positions[i].X <= -texture.Width)
                         {
-                            positions[i].X = (texture.Width) * (positions.Length - 1);
+                            positions[i].X += (texture.Width) * positions.Length;
                         }
                     }
                     // Else if Speeding right
                     else
                     {
-                        // Mirror of the left case: with width 1000, a copy reaching 1000 jumps to
-                        // -1000.
+                        // Mirror of the left case: with width 1000, a copy reaching 1000 moves back
+                        // by 2000.
                         if (positions[i].X >= (texture.Width) * (positions.Length - 1))
-                            positions[i].X = -texture.Width;
+                            positions[i].X -= (texture.Width) * positions.Length;
                     }
                 }
             }

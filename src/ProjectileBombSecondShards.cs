@@ -31,7 +31,8 @@ namespace GalacticThunder
             {
                 // Walked backwards so that if Collide removes an entry, the next one is not
                 // skipped; a boss's Collide can remove several, so i is checked against Count.
-                for (int i = this.CollisionList.Count - 1; i >= 0; i--)
+                // A shard spent on one enemy hits no more.
+                for (int i = this.CollisionList.Count - 1; i >= 0 && !Dead; i--)
                 {
                     if (i < this.CollisionList.Count && CheckCollisionSimple(this, this.CollisionList[i]))
                     {

@@ -23,7 +23,7 @@ namespace GalacticThunder
 
         /// <summary>
         /// Skips Projectile.Update, so there are no structure checks. Instead it moves itself and
-        /// pixel-tests every node in CollisionList each frame.
+        /// pixel-tests every node in CollisionList each frame, until a hit spends it.
         /// </summary>
         public override void Update(GameTime gameTime)
         {
@@ -34,7 +34,7 @@ namespace GalacticThunder
             //Do collision
             if (CollisionList != null)
             {
-                for (int i = CollisionList.Count - 1; i >= 0; --i)
+                for (int i = CollisionList.Count - 1; i >= 0 && !Dead; --i)
                 {
                     if (i < CollisionList.Count && Node.CheckCollision(this, CollisionList[i]))
                     {

@@ -140,6 +140,7 @@ namespace GalacticThunder
         /// </summary>
         private void pauseForFiring_Fire()
         {
+            pauseForFiring.Stop();
             int chance = random.Next(8);
 
             switch (chance)

@@ -37,6 +37,7 @@ namespace GalacticThunder
 		float newSpeed;
 
 		bool mainGunsActive;
+		bool missilesFiring; //Set while the freeze is for a missile burst, not a laser burst.
 
 		Vector2 left = new Vector2(-1, 0);
         Vector2 right = new Vector2(1, 0);
@@ -300,6 +301,7 @@ namespace GalacticThunder
 					fireTimer.Stop();
 					Speed = 0;
 					pauseForWeaponFiring.Start(Config.StageFiveBossMissileBurstFireInterval * Config.StageFiveBossMissileBurstTotal);
+					missilesFiring = true;
 					missileLauncher.StartFire();
 					laserFireCount = 0;
 				}
@@ -318,10 +320,12 @@ namespace GalacticThunder
             }
 			Speed = newSpeed;
 
-			if (missileLauncher.isActive)
+			if (missilesFiring)
 			{
 				// A zero-delay start makes the switch back to lasers happen on the next timer
-				// check after the missile burst.
+				// check after the missile burst. A laser burst that was still running when the
+				// missiles were chosen ends here without switching back.
+				missilesFiring = false;
 				weaponSwitchTimer.Start(0);
 			}
 		}

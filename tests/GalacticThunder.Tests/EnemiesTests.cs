@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -272,24 +274,97 @@ namespace GalacticThunder.Tests
             });
         }
 
-        [Fact]
-        public void BossFiveFiresLaserBurstsThenMissileBursts()
+        /// <summary>
+        /// Tosses that always come up zero: a boss given it switches to missiles at every chance.
+        /// </summary>
+        class ZeroRandom : Random
+        {
+            public override int Next(int maxValue)
+            {
+                return 0;
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void BossFiveAndLevelSixsThirdBossFireLaserBurstsThenMissileBursts(bool levelSix)
         {
             fixture.Run(() =>
             {
-                Spawn<BossLevelFive>(ItemType.StageFiveBoss, Config.StageFiveBossEntranceMovementSpeed);
+                EnemyShip boss;
+                if (levelSix)
+                {
+                    // As LevelSixController brings in its third boss.
+                    Game1.ResetGame();
+                    boss = new StageSixBossThree(Config.StageFiveBossSpriteSheet);
+                    boss.Position = new Vector2(Config.ScreenWidth + boss.Sprite.Origin.X - 1, Config.ScreenHeight / 2);
+                    boss.Speed = Config.StageFiveBossMaxMovementSpeed;
+                    boss.Direction = new Vector2(-1, 0);
+                }
+                else
+                {
+                    boss = Spawn<BossLevelFive>(ItemType.StageFiveBoss, Config.StageFiveBossEntranceMovementSpeed);
+                }
+                typeof(EnemyShip).GetField("random", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(boss, new ZeroRandom());
 
                 StepSeconds(Config.StageFiveBossFireTimerInterval + 0.1);
                 Assert.NotEmpty(Projectile.Projectiles.OfType<ProjectileBossFiveLaser>());
                 Assert.Empty(Projectile.Projectiles.OfType<ProjectileBossFiveMissile>());
 
-                // After at most four laser bursts the missiles take over at a later fire tick.
-                for (int i = 0; i < 60 * (Config.StageFiveBossFireTimerInterval * 6 + 2) &&
-                    !Projectile.Projectiles.OfType<ProjectileBossFiveMissile>().Any(); i++)
+                // Missiles start a burst at a fire tick; a gap of a second or more between
+                // launches parts two bursts.
+                HashSet<ProjectileBossFiveMissile> launched = new HashSet<ProjectileBossFiveMissile>();
+                List<double> burstStarts = new List<double>();
+                double lastLaunch = -1;
+                for (int i = 0; i < 60 * 40 && burstStarts.Count < 2; i++)
                 {
                     Step();
+                    foreach (ProjectileBossFiveMissile missile in Projectile.Projectiles.OfType<ProjectileBossFiveMissile>().ToList())
+                    {
+                        if (launched.Add(missile))
+                        {
+                            if (burstStarts.Count == 0 || i / 60.0 - lastLaunch >= 1)
+                            {
+                                burstStarts.Add(i / 60.0);
+                            }
+                            lastLaunch = i / 60.0;
+                        }
+                    }
                 }
-                Assert.NotEmpty(Projectile.Projectiles.OfType<ProjectileBossFiveMissile>());
+
+                // After the missiles, two laser bursts, a switch that comes while the second still
+                // holds the boss, and the missiles again at the next fire tick.
+                Assert.Equal(2, burstStarts.Count);
+                Assert.InRange(burstStarts[1] - burstStarts[0], 0,
+                    Config.StageFiveBossMissileBurstFireInterval * Config.StageFiveBossMissileBurstTotal +
+                    Config.StageFiveBossFireTimerInterval * 3 + 0.5);
+            });
+        }
+
+        /// <summary>
+        /// The warning ends while the base's animation is mid-run: the gate still drops, and the
+        /// animation stops when it comes back round to the first frame.
+        /// </summary>
+        [Fact]
+        public void GateTrapBaseDropsItsGateAfterTheWarningAndStopsAnimatingAtTheFirstFrame()
+        {
+            fixture.Run(() =>
+            {
+                GateTrapBase gateBase = Spawn<GateTrapBase>(ItemType.StageFive_GateTrapBase, 0);
+                StepSeconds(Config.GateTrapCooldownDuration + 0.05);
+                Assert.Equal(AnimationDirection.Forward, gateBase.Sprite.Direction);
+
+                for (int i = 0; i < 60 * Config.GateTrapWarningDuration + 10 && !Node.Nodes.OfType<GateTrap>().Any(); i++)
+                {
+                    gateBase.Sprite.Frame = 1;
+                    Step();
+                }
+                Assert.Single(Node.Nodes.OfType<GateTrap>());
+
+                StepSeconds(1.0 / Config.GateTrapBaseSpriteSheet.FramesPerSecond);
+                Assert.Equal(AnimationDirection.Stop, gateBase.Sprite.Direction);
+                Assert.Equal(0, gateBase.Sprite.Frame);
             });
         }
 

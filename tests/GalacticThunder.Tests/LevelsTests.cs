@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -145,6 +146,32 @@ namespace GalacticThunder.Tests
 
                 Assert.IsType<EndingScreen>(Screens.Last());
                 Assert.DoesNotContain(Screens, s => s is LevelScreen);
+            });
+        }
+
+        /// <summary>
+        /// Level six's tiling wire layers, at a speed that doesn't divide the texture's width:
+        /// the two copies stay one width apart over many wraps, either way, so no gap opens.
+        /// </summary>
+        [Fact]
+        public void TilingBackgroundCopiesStayOneWidthApartOverManyWraps()
+        {
+            fixture.Run(() =>
+            {
+                FieldInfo positionsField = typeof(ParallaxingBackground).GetField("positions", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (float speed in new float[] { -Config.StageSixForegroundSpeed, Config.StageSixForegroundSpeed })
+                {
+                    ParallaxingBackground background = new ParallaxingBackground();
+                    background.Initialize(fixture.Game.Content, "Textures/StageSix/background_parallaxingWiresTop",
+                        Config.ScreenWidth, speed, true);
+                    Vector2[] positions = (Vector2[])positionsField.GetValue(background);
+                    float width = positions[1].X - positions[0].X;
+                    for (int i = 0; i < 5000; i++)
+                    {
+                        background.Update();
+                        Assert.Equal(width, Math.Abs(positions[1].X - positions[0].X), 0.05);
+                    }
+                }
             });
         }
 
