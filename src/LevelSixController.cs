@@ -70,6 +70,8 @@ namespace GalacticThunder
             // Updated every frame from Update, whatever the state.
             finalBossController = new LevelSix();
             LevelSixBossActive = false;
+            // A core beaten in an earlier run leaves FinalBossReady set, which would hold the wall.
+            FinalBossCore.FinalBossReady = false;
 
             CollisionList = null;
             ExplosionSpriteSheet = null;
@@ -681,6 +683,9 @@ namespace GalacticThunder
         {
             // The volcano itself cannot be hit.
             CollisionList = null;
+            // A boss four from an earlier run leaves both flags set; this volcano starts afresh.
+            VolcanoEmitterMovementStopped = false;
+            BossLevelFour.KillVolcano = false;
             eruptionTimer = new Timer();
             eruptionTimer.Fire += new NotifyHandler(eruptionTimer_Fire);
             eruptionTimer.Start(Config.VolcanoEruptionInterval);

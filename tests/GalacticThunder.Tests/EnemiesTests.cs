@@ -220,6 +220,26 @@ namespace GalacticThunder.Tests
             });
         }
 
+        /// <summary>
+        /// Boss four's removal puts out the volcano and its arrival holds it still; a volcano in a
+        /// later run's level four erupts and drifts again.
+        /// </summary>
+        [Fact]
+        public void VolcanoOfALaterRunStaysAndMovesAfterBossFourIsGone()
+        {
+            fixture.Run(() =>
+            {
+                Spawn<BossLevelFour>(ItemType.StageFourBoss, 0);
+                // Spawn resets the game first, which removes the boss as quitting its fight does.
+                VolcanoEmitter volcano = Spawn<VolcanoEmitter>(ItemType.StageFour_VolcanoEmitter, 0.05f);
+                Vector2 start = volcano.Position;
+                Step(60);
+
+                Assert.False(volcano.Dead);
+                Assert.True(volcano.Position.X < start.X);
+            });
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -394,7 +414,7 @@ namespace GalacticThunder.Tests
         }
 
         [Fact]
-        public void GlassOrbStopsWithTheCoreAndShattersWhenItsGeneratorsFall()
+        public void GlassOrbStopsWithTheCoreAndShattersWhenItsGeneratorsFallAndTheNextLevelSixHasNoCoreReady()
         {
             fixture.Run(() =>
             {
@@ -429,6 +449,14 @@ namespace GalacticThunder.Tests
                 Step();
                 Assert.True(orb.Dead);
                 Assert.True(FinalBossCore.CoreDamageable);
+
+                // A later run's level six, whose wall scrolls only while no core is ready.
+                core.TakeDamage(Config.FinalBossCoreHealth);
+                Step();
+                Assert.True(core.Dead);
+                Game1.ResetGame();
+                RunTimeline(new LevelSix(), 0);
+                Assert.False(FinalBossCore.FinalBossReady);
             });
         }
     }
