@@ -340,7 +340,7 @@ namespace GalacticThunder.Tests
                 for (int i = 0; i < 60 * 40 && burstStarts.Count < 2; i++)
                 {
                     Step();
-                    foreach (ProjectileBossFiveMissile missile in Projectile.Projectiles.OfType<ProjectileBossFiveMissile>().ToList())
+                    foreach (ProjectileBossFiveMissile missile in Projectile.Projectiles.OfType<ProjectileBossFiveMissile>())
                     {
                         if (launched.Add(missile))
                         {
