@@ -1,16 +1,16 @@
 namespace GalacticThunder
 {
-	using global::System;
-	using global::System.Collections.Generic;
+	using System;
+	using System.Collections.Generic;
     using System.Linq;
-	using global::System.Text;
-	using global::Microsoft.Xna.Framework;
-	using global::Microsoft.Xna.Framework.Audio;
-	using global::Microsoft.Xna.Framework.Content;
-	using global::Microsoft.Xna.Framework.GamerServices;
-	using global::Microsoft.Xna.Framework.Graphics;
-	using global::Microsoft.Xna.Framework.Input;
-	using global::Microsoft.Xna.Framework.Media;
+	using System.Text;
+	using Microsoft.Xna.Framework;
+	using Microsoft.Xna.Framework.Audio;
+	using Microsoft.Xna.Framework.Content;
+	using Microsoft.Xna.Framework.GamerServices;
+	using Microsoft.Xna.Framework.Graphics;
+	using Microsoft.Xna.Framework.Input;
+	using Microsoft.Xna.Framework.Media;
 
 	internal class Level
 	{
@@ -52,13 +52,13 @@ namespace GalacticThunder
 		/// </summary>
 		protected void AddItem(ItemType type, float positionY, float speed, Vector2 direction)
 		{
-			LevelItem essential;
-			essential.Time = this.timeCursor;
-			essential.Type = type;
-			essential.PositionY = positionY;
-			essential.Speed = speed;
-			essential.Direction = direction;
-			this.levelItems.Add(essential);
+			LevelItem item;
+			item.Time = this.timeCursor;
+			item.Type = type;
+			item.PositionY = positionY;
+			item.Speed = speed;
+			item.Direction = direction;
+			this.levelItems.Add(item);
 		}
 
 		/// <summary>
@@ -75,21 +75,19 @@ namespace GalacticThunder
 		{
 			// The scan resumes from the first entry not yet spawned rather than from the start of
 			// the list.
-			int num=itemIndex;
-			while (num<this.levelItems.Count) {
+			while (itemIndex<this.levelItems.Count) {
 				// The list is scanned in order and stops at the first entry whose time is still
 				// ahead of the clock, so entries must be added in non-decreasing time order. An
 				// entry added out of order holds back every entry after it until its own time
 				// comes.
-				if (levelItems[num].Time>Level.SpawnTimer) {
+				if (levelItems[itemIndex].Time>Level.SpawnTimer) {
 					return;
 				}
-				SpawnItem(levelItems[num]);
+				SpawnItem(levelItems[itemIndex]);
 				// The index advances past each spawned entry, so every entry spawns at most once
 				// even though Update runs every frame. Several entries due by the same frame all
 				// spawn in that frame.
 				itemIndex++;
-				num++;
 			}
 		}
 
