@@ -84,40 +84,40 @@ namespace GalacticThunder
 
 			// adjust the damages accordingly
 
-			CommonPirateBulletDamage = (int)((float)CommonPirateBulletDamage * Difficulty);
+			CommonPirateBulletDamage = (int)(CommonPirateBulletDamage * Difficulty);
 			// The cast to int truncates toward zero after scaling. On Easy, 5 × 0.5 = 2.5 becomes
 			// 2, 25 × 0.5 = 12.5 becomes 12, and GeneratorWeaponDamage 1 × 0.5 = 0.5 becomes 0. On
 			// Hard every value exactly doubles.
-			CommonWarShipBulletDamage = (int)((float)CommonWarShipBulletDamage * Difficulty);
-			AsteroidDamage = (int)((float)AsteroidDamage * Difficulty);
-			CometDamage = (int)((float)CometDamage * Difficulty);
-			FireballDamage = (int)((float)FireballDamage * Difficulty);
-			MineDamage = (int)((float)MineDamage * Difficulty);
-			EnemySphereBulletDamage = (int)((float)EnemySphereBulletDamage * Difficulty);
-			TurretBulletDamage = (int)((float)TurretBulletDamage * Difficulty);
-			DefenseTowerProjectileDamage = (int)((float)DefenseTowerProjectileDamage * Difficulty);
-			SupremeFighterBulletDamage = (int)((float)SupremeFighterBulletDamage * Difficulty);
-			SonicFighterBulletDamage = (int)((float)SonicFighterBulletDamage * Difficulty);
-			SixWheelTankBulletDamage = (int)((float)SixWheelTankBulletDamage * Difficulty);
-			EliteWarShipBulletDamage = (int)((float)EliteWarShipBulletDamage * Difficulty);
-			ElitePirateBulletDamage = (int)((float)ElitePirateBulletDamage * Difficulty);
-			StageOneBossBulletDamage = (int)((float)StageOneBossBulletDamage * Difficulty);
-			StageOneBossCannonDamage = (int)((float)StageOneBossCannonDamage * Difficulty);
-			StageTwoBossBulletDamage = (int)((float)StageTwoBossBulletDamage * Difficulty);
-			StageThreeBossBulletDamage = (int)((float)StageThreeBossBulletDamage * Difficulty);
-			StageThreeBossLaserDamage = (int)((float)StageThreeBossLaserDamage * Difficulty);
-			StageFourBossCannonDamage = (int)((float)StageFourBossCannonDamage * Difficulty);
-			StageFourBossFlameDamage = (int)((float)StageFourBossFlameDamage * Difficulty);
-			StageFourBossMissileDamage = (int)((float)StageFourBossMissileDamage * Difficulty);
-			StageFiveBossMissileDamage = (int)((float)StageFiveBossMissileDamage * Difficulty);
-			StageFiveBossLaserDamage = (int)((float)StageFiveBossLaserDamage * Difficulty);
-			VolcanoFireballDamage = (int)((float)VolcanoFireballDamage * Difficulty);
-			AngledFlameDamage = (int)((float)AngledFlameDamage * Difficulty);
-			DroppedBombDamage = (int)((float)DroppedBombDamage * Difficulty);
-			StageSixBossOneBulletDamage = (int)((float)StageSixBossOneBulletDamage * Difficulty);
-			StageSixBossOneCannonDamage = (int)((float)StageSixBossOneCannonDamage * Difficulty);
-			FinalBossCoreWeaponDamage = (int)((float)FinalBossCoreWeaponDamage * Difficulty);
-			GeneratorWeaponDamage = (int)((float)GeneratorWeaponDamage * Difficulty);
+			CommonWarShipBulletDamage = (int)(CommonWarShipBulletDamage * Difficulty);
+			AsteroidDamage = (int)(AsteroidDamage * Difficulty);
+			CometDamage = (int)(CometDamage * Difficulty);
+			FireballDamage = (int)(FireballDamage * Difficulty);
+			MineDamage = (int)(MineDamage * Difficulty);
+			EnemySphereBulletDamage = (int)(EnemySphereBulletDamage * Difficulty);
+			TurretBulletDamage = (int)(TurretBulletDamage * Difficulty);
+			DefenseTowerProjectileDamage = (int)(DefenseTowerProjectileDamage * Difficulty);
+			SupremeFighterBulletDamage = (int)(SupremeFighterBulletDamage * Difficulty);
+			SonicFighterBulletDamage = (int)(SonicFighterBulletDamage * Difficulty);
+			SixWheelTankBulletDamage = (int)(SixWheelTankBulletDamage * Difficulty);
+			EliteWarShipBulletDamage = (int)(EliteWarShipBulletDamage * Difficulty);
+			ElitePirateBulletDamage = (int)(ElitePirateBulletDamage * Difficulty);
+			StageOneBossBulletDamage = (int)(StageOneBossBulletDamage * Difficulty);
+			StageOneBossCannonDamage = (int)(StageOneBossCannonDamage * Difficulty);
+			StageTwoBossBulletDamage = (int)(StageTwoBossBulletDamage * Difficulty);
+			StageThreeBossBulletDamage = (int)(StageThreeBossBulletDamage * Difficulty);
+			StageThreeBossLaserDamage = (int)(StageThreeBossLaserDamage * Difficulty);
+			StageFourBossCannonDamage = (int)(StageFourBossCannonDamage * Difficulty);
+			StageFourBossFlameDamage = (int)(StageFourBossFlameDamage * Difficulty);
+			StageFourBossMissileDamage = (int)(StageFourBossMissileDamage * Difficulty);
+			StageFiveBossMissileDamage = (int)(StageFiveBossMissileDamage * Difficulty);
+			StageFiveBossLaserDamage = (int)(StageFiveBossLaserDamage * Difficulty);
+			VolcanoFireballDamage = (int)(VolcanoFireballDamage * Difficulty);
+			AngledFlameDamage = (int)(AngledFlameDamage * Difficulty);
+			DroppedBombDamage = (int)(DroppedBombDamage * Difficulty);
+			StageSixBossOneBulletDamage = (int)(StageSixBossOneBulletDamage * Difficulty);
+			StageSixBossOneCannonDamage = (int)(StageSixBossOneCannonDamage * Difficulty);
+			FinalBossCoreWeaponDamage = (int)(FinalBossCoreWeaponDamage * Difficulty);
+			GeneratorWeaponDamage = (int)(GeneratorWeaponDamage * Difficulty);
 		}
 
 		/// <summary>

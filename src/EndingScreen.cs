@@ -152,7 +152,7 @@ namespace GalacticThunder
 
             playerShipEnding = new GameNode(Config.PlayerShipEndingSpriteSheet);
             playerShipEnding.Direction = new Vector2(1, 0);
-            playerShipEnding.Speed = ((float)1);
+            playerShipEnding.Speed = 1f;
             playerShipEnding.Position = new Vector2(Config.ScreenWidth / 2, Config.ScreenHeight / 2);
         }
 

@@ -15,7 +15,7 @@ namespace GalacticThunder
         {
             timeCursor = 0;
 
-            AddItem(ItemType.StageSix_Controller, (float)ViewCenter, 0);
+            AddItem(ItemType.StageSix_Controller, ViewCenter, 0);
 
             // timeCursor steps by 11 from 0, so pieces are laid at 0, 11, ..., 231 (22
             // ceiling/floor pairs). The loop leaves timeCursor at 242.
@@ -46,8 +46,8 @@ namespace GalacticThunder
             // boss time progresses to the final battle
             AddItem(ItemType.StageSix_FinalBossCeiling, Config.ScreenHeight / 2 - Config.FinalBossCeilingAndFloorHeight / 2 - floorAndCelingOffset, Config.StageSixForegroundSpeed);
             AddItem(ItemType.StageSix_FinalBossFloor, Config.ScreenHeight / 2 + Config.FinalBossCeilingAndFloorHeight / 2 + floorAndCelingOffset, Config.StageSixForegroundSpeed);
-            AddItem(ItemType.StageSix_FinalBossGlassOrb, (float)ViewCenter, Config.StageSixForegroundSpeed);
-            AddItem(ItemType.StageSix_FinalBossCore, (float)ViewCenter, Config.StageSixForegroundSpeed); ;        
+            AddItem(ItemType.StageSix_FinalBossGlassOrb, ViewCenter, Config.StageSixForegroundSpeed);
+            AddItem(ItemType.StageSix_FinalBossCore, ViewCenter, Config.StageSixForegroundSpeed);        
         }
     }
 }

@@ -167,7 +167,7 @@ namespace GalacticThunder
             // (0.707, 0.707).
             Direction.Normalize();
 
-            newSpeed = random.Next((int)1, (int)4);
+            newSpeed = random.Next(1, 4);
 
             Speed = newSpeed;
 
@@ -227,7 +227,7 @@ namespace GalacticThunder
 
                 Direction.Normalize();
 
-                newSpeed = random.Next((int)1, (int)4);
+                newSpeed = random.Next(1, 4);
 
                 Speed = newSpeed;
             }

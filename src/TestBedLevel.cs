@@ -10,7 +10,7 @@ namespace GalacticThunder
         {
             timeCursor = 0.0;
             // Spawns only the stage one boss, at time zero.
-            AddItem(ItemType.StageOneBoss, (float)ViewCenter, Config.StageOneBossMovementSpeed);
+            AddItem(ItemType.StageOneBoss, ViewCenter, Config.StageOneBossMovementSpeed);
         }
     }
 }

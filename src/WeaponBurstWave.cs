@@ -45,7 +45,7 @@ namespace GalacticThunder
                 // The spread grows linearly across the burst. With BurstTotal 5 and waveSpread
                 // 0.4, FireCount 2 gives 0.5, so the pair fires at ±0.2 rad. The last shot reaches
                 // the full ±0.4.
-                float percent = (float)FireCount / (float)(BurstTotal - 1);
+                float percent = (float)FireCount / (BurstTotal - 1);
                 float radians = waveSpread * percent;
 
                 Vector2 newDirection = RotateVector(this.Direction, radians);
