@@ -18,9 +18,7 @@ namespace GalacticThunder
             Health = Config.CommonPirateHealth;
 
             // Next(1, 16) returns 1 to 15, so the default branch is never taken.
-            var v = random.Next(1, 16);
-
-            switch (v)
+            switch (random.Next(1, 16))
             {
                 case 1:
                     ExplosionSpriteSheet = Config.ExplosionOne;

@@ -38,8 +38,7 @@ namespace GalacticThunder
             Health = Config.TurretHealth;
             // Next(1, 16) gives values 1 to 15, so every case is reachable and the default is
             // never hit.
-            int num = random.Next(1, 16);
-            switch (num)
+            switch (random.Next(1, 16))
             {
                 case 1:
                     {
@@ -159,8 +158,7 @@ namespace GalacticThunder
             // A new clock-seeded Random is made on every call, so turrets firing in the same tick
             // pick the same pattern.
             Random fireRateRandom = new Random();
-            int num = fireRateRandom.Next(2);
-            switch (num)
+            switch (fireRateRandom.Next(2))
             {
                 case 0:
                     {

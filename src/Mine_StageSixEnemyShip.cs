@@ -48,7 +48,6 @@ namespace GalacticThunder
 
         public Mine(SpriteSheet spriteSheet, bool affectedByGravity) : base(spriteSheet)
 		{
-			new Random();
 			this.Health = Config.MineHealth;
 			ExplosionSpriteSheet = Config.LargeExplosion;
 

@@ -72,8 +72,6 @@ namespace GalacticThunder
                 return;
             }
 
-            int damage = node.Health;
-
             node.TakeDamage(Config.StageFourBossMissileDamage);
             // Any other contact destroys the missile after it deals its damage.
             this.TakeDamage(this.Health);

@@ -25,7 +25,7 @@ namespace GalacticThunder
         public override void Draw(SpriteBatch spriteBatch)
         {
             // Rotated about the sprite origin so the projectile spins in place.
-            spriteBatch.Draw(Sprite.Texture, Position, Sprite.FrameBounds, Color.White, angle, Sprite.Origin, 1.0f, new SpriteEffects(), 0f);
+            spriteBatch.Draw(Sprite.Texture, Position, Sprite.FrameBounds, Color.White, angle, Sprite.Origin, 1.0f, SpriteEffects.None, 0f);
         }
     }
 }

@@ -121,7 +121,7 @@ namespace GalacticThunder
                 {
                     // Volume is random between 0 and half the master volume.
                     AudioManager.PlaySound(SoundName.LargeExplosionOne, (float)random.NextDouble() * Config.MasterVolumeMultiplier * 0.5f, -0.5f);
-                    EffectNode b1 = new EffectNode(Config.ExplosionOne,
+                    new EffectNode(Config.ExplosionOne,
                         new Vector2(Position.X + random.Next(-100, 101), Position.Y + random.Next(-50, 51)));
 
                     // The blasts continue from the timer after removal, using the last Position.
@@ -305,7 +305,7 @@ namespace GalacticThunder
 
 
                     }
-                    EffectNode b1 = new EffectNode(explosionSheet,
+                    new EffectNode(explosionSheet,
                         new Vector2(Position.X + random.Next(-100, 101), Position.Y + random.Next(-50, 51)));
                     if (Config.RumbleOn)
                     {
@@ -333,7 +333,7 @@ namespace GalacticThunder
                 if (!Game1.GameResetting)
                 {
                     AudioManager.PlaySound(SoundName.LargeExplosionOne, 0.7f * Config.MasterVolumeMultiplier, -0.5f);
-                    EffectNode b1 = new EffectNode(Config.LargeExplosion, Position);
+                    new EffectNode(Config.LargeExplosion, Position);
                     if (Config.RumbleOn)
                     {
                         for (int i = 0; i < Player.Players.Length; i++)
