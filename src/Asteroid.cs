@@ -27,9 +27,9 @@ namespace GalacticThunder
             cashPowerup.Direction = new Vector2(-1, 0);
             cashPowerup.Speed = Config.SpawnedPowerupSpeed + 2;
 
-            Rectangle EnemyBounds = new Rectangle(0, 0, Config.ScreenWidth, Config.ScreenHeight);
-            EnemyBounds.Inflate((int)Sprite.Origin.X, (int)Sprite.Origin.Y);
-            if (EnemyBounds.Contains((int)Position.X, (int)Position.Y) && Game1.GameResetting == false)
+            Rectangle screenBounds = new Rectangle(0, 0, Config.ScreenWidth, Config.ScreenHeight);
+            screenBounds.Inflate((int)Sprite.Origin.X, (int)Sprite.Origin.Y);
+            if (screenBounds.Contains((int)Position.X, (int)Position.Y) && Game1.GameResetting == false)
             {
                 AudioManager.PlaySound(SoundName.NormalExplosionTwo, 0.8f * Config.MasterVolumeMultiplier, -0.4f);
             }

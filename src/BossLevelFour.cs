@@ -158,9 +158,9 @@ namespace GalacticThunder
             }
 
             // Next(3) gives 0 to 2, one case per escort type.
-            int numBosses = random.Next(3);
+            int escortType = random.Next(3);
 
-            switch (numBosses)
+            switch (escortType)
             {
                 case 0:
                     SonicFighter sonicFighter = new SonicFighter(Config.SonicFighterSpriteSheet);
@@ -232,9 +232,9 @@ namespace GalacticThunder
             // The same weapon can be drawn again. Each case stops the other weapons and
             // deactivates the unused arms, so only one weapon fires at a time. Speed depends on
             // the weapon: cannon 1.5x base, flame 1x, missile 2x.
-            int numWeapons = random.Next(3);
+            int weaponType = random.Next(3);
 
-            switch (numWeapons)
+            switch (weaponType)
             {
                 case 0:
                     activeWeapon = ActiveWeapon.Cannon;

@@ -165,10 +165,10 @@ namespace GalacticThunder
 
         public override void Remove()
         {
-            foreach (EnemyFlameColumn ste in EnemyFlameColumn.EnemyFlameColumns)
+            foreach (EnemyFlameColumn flameColumn in EnemyFlameColumn.EnemyFlameColumns)
             {
-                ste.StopFire();
-                ste.fireTimer.Stop();
+                flameColumn.StopFire();
+                flameColumn.fireTimer.Stop();
             }
             // Walks backward because Remove may take the column out of EnemyFlameColumns. The
             // foreach above only stops fire and leaves the list as it is.

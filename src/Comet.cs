@@ -33,9 +33,9 @@ namespace GalacticThunder
             cashPowerup.Speed = Config.SpawnedPowerupSpeed + 2;
             //called when we "die"
             //do explosion sounds
-            Rectangle EnemyBounds = new Rectangle(0, 0, Config.ScreenWidth, Config.ScreenHeight);
-            EnemyBounds.Inflate((int)Sprite.Origin.X, (int)Sprite.Origin.Y);
-            if (EnemyBounds.Contains((int)Position.X, (int)Position.Y) && Game1.GameResetting == false)
+            Rectangle screenBounds = new Rectangle(0, 0, Config.ScreenWidth, Config.ScreenHeight);
+            screenBounds.Inflate((int)Sprite.Origin.X, (int)Sprite.Origin.Y);
+            if (screenBounds.Contains((int)Position.X, (int)Position.Y) && Game1.GameResetting == false)
             {
                 AudioManager.PlaySound(SoundName.ProjectileHit, 0.4f * Config.MasterVolumeMultiplier, -0.5f);
                 AudioManager.PlaySound(SoundName.CometExplosion, 0.4f * Config.MasterVolumeMultiplier, -0.4f);

@@ -119,10 +119,10 @@ namespace GalacticThunder
 			// A Random created in the same instant as another can share its seed, so ships removed
 			// together may roll the same outcome.
 			Random random = new Random();
-			int number = random.Next(4);
+			int powerupChance = random.Next(4);
 
 			// 25% chance to spawn a powerup
-			if (number == 0)
+			if (powerupChance == 0)
 			{
 				// Next(3) returns 0 to 2, so every case is covered and the null check only guards
 				// a field that was already null.

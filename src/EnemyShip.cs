@@ -41,11 +41,11 @@ namespace GalacticThunder
             //logic to play a sound upon death
             
             fireTimer.Stop();
-            Rectangle EnemyBounds = new Rectangle(0, 0, Config.ScreenWidth, Config.ScreenHeight);
+            Rectangle screenBounds = new Rectangle(0, 0, Config.ScreenWidth, Config.ScreenHeight);
             // Grows the screen by the sprite origin on each side, so a ship centred just off the
             // edge still plays its explosion. Nothing plays during a game reset.
-            EnemyBounds.Inflate((int)Sprite.Origin.X, (int)Sprite.Origin.Y);
-           if (EnemyBounds.Contains((int)Position.X, (int)Position.Y) && Game1.GameResetting == false)
+            screenBounds.Inflate((int)Sprite.Origin.X, (int)Sprite.Origin.Y);
+           if (screenBounds.Contains((int)Position.X, (int)Position.Y) && Game1.GameResetting == false)
            {
                 // Next(4) gives 0 to 3, one value per explosion sound.
                 int explodeSound = random.Next(4);

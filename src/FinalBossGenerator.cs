@@ -98,13 +98,13 @@ namespace GalacticThunder
 				{
 					AudioManager.PlaySound(SoundName.BossThreeLaserFire, 0.3f * Config.MasterVolumeMultiplier, 0.0f, 0.0f);
 
-					ProjectileBossFiveLaser dummyTemp1 = new ProjectileBossFiveLaser(Config.StageFiveBossLaserSpriteSheet);
-					dummyTemp1.CollisionList = PlayerShip.PlayerShips;
-					dummyTemp1.Position = position + positionOffset;
-					dummyTemp1.Direction = direction;
-					dummyTemp1.Speed = 0;
-					dummyTemp1.Damage = Config.GeneratorWeaponDamage;
-					dummyTemp1.ExplosionSpriteSheet = null;
+					ProjectileBossFiveLaser laser = new ProjectileBossFiveLaser(Config.StageFiveBossLaserSpriteSheet);
+					laser.CollisionList = PlayerShip.PlayerShips;
+					laser.Position = position + positionOffset;
+					laser.Direction = direction;
+					laser.Speed = 0;
+					laser.Damage = Config.GeneratorWeaponDamage;
+					laser.ExplosionSpriteSheet = null;
 				}
 
 				CanFire = !CanFire;

@@ -711,7 +711,7 @@ namespace GalacticThunder
             {
                 // Random.Next excludes the upper bound, so the tilt falls in [-max, max - 1]
                 // degrees.
-                float rainingFireballMaxRotationAngle = random.Next(-Config.RainingFireballMaxRotationAngle,
+                float rainingFireballRotationAngle = random.Next(-Config.RainingFireballMaxRotationAngle,
                     Config.RainingFireballMaxRotationAngle);
                 VolcanoFireball rainingFireball = new VolcanoFireball(Config.VolcanoFireballSheet);
                 // X is random in [100, ScreenWidth - 100). A Y of -Origin.Y puts the sprite's
@@ -720,7 +720,7 @@ namespace GalacticThunder
                     -rainingFireball.Sprite.Origin.Y);
                 // Rotates straight down by the random tilt, keeping a unit direction.
                 rainingFireball.Direction = RotateVector(new Vector2(0, 1), MathHelper.ToRadians(
-                    rainingFireballMaxRotationAngle));
+                    rainingFireballRotationAngle));
                 rainingFireball.Speed = Config.VolcanoFireballSpeed;
                 numFireballsRainedDown++;
             }
@@ -738,13 +738,13 @@ namespace GalacticThunder
         void rainingFireballDelay_Fire()
         {
             rainingFireballDelay.Stop();
-            float rainingFireballMaxRotationAngle = random.Next(-Config.RainingFireballMaxRotationAngle,
+            float rainingFireballRotationAngle = random.Next(-Config.RainingFireballMaxRotationAngle,
                 Config.RainingFireballMaxRotationAngle);
             VolcanoFireball rainingFireball = new VolcanoFireball(Config.VolcanoFireballSheet);
             rainingFireball.Position = new Vector2(random.Next(100, Config.ScreenWidth - 100),
                 -rainingFireball.Sprite.Origin.Y);
             rainingFireball.Direction = RotateVector(new Vector2(0, 1), MathHelper.ToRadians(
-                rainingFireballMaxRotationAngle));
+                rainingFireballRotationAngle));
             rainingFireball.Speed = Config.VolcanoFireballSpeed;
             numFireballsRainedDown++;
             rainingFireballInterval.Start(Config.RainingFireballInterval);

@@ -94,9 +94,9 @@ namespace GalacticThunder
             {
                 MenuEntry menuEntry = menuEntries[i];
 
-                float randomOffsetY = 0;
+                float offsetX = 0;
 
-                position.X = ScreenManager.GraphicsDevice.Viewport.Width / 2 - menuEntry.GetWidth(this) / 2 + randomOffsetY;
+                position.X = ScreenManager.GraphicsDevice.Viewport.Width / 2 - menuEntry.GetWidth(this) / 2 + offsetX;
 
                 // Entering entries slide in from the left by up to 256 px. In any other state they
                 // slide right by up to 512 px.

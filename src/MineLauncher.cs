@@ -43,11 +43,11 @@ namespace GalacticThunder
         private Vector2 RotateVector(Vector2 direction, float radians)
         {
             // Angle in radians from Atan2.
-            float degrees = (float)Math.Atan2(direction.Y, direction.X);
+            float angle = (float)Math.Atan2(direction.Y, direction.X);
 
-            degrees += radians;
+            angle += radians;
 
-            return new Vector2((float)Math.Cos(degrees), (float)Math.Sin(degrees));
+            return new Vector2((float)Math.Cos(angle), (float)Math.Sin(angle));
         }
     }
 }

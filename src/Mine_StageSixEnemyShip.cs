@@ -112,20 +112,20 @@ namespace GalacticThunder
 
 		public override void Collide(GameNode node)
 		{
-			PlayerShip shipTypeCheck1 = node as PlayerShip;
-			if (shipTypeCheck1 != null)
+			PlayerShip playerShip = node as PlayerShip;
+			if (playerShip != null)
 			{
-				if (shipTypeCheck1.IsInvincible == true)
+				if (playerShip.IsInvincible == true)
 				{
 					return;
 				}
 			}
 
 
-			AttachmentPlayerShield shipTypeCheck2 = node as AttachmentPlayerShield;
-			if (shipTypeCheck2 != null)
+			AttachmentPlayerShield playerShield = node as AttachmentPlayerShield;
+			if (playerShield != null)
 			{
-				if (shipTypeCheck2.isInvincible == true)
+				if (playerShield.isInvincible == true)
 				{
 					return;
 				}

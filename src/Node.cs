@@ -140,13 +140,13 @@ namespace GalacticThunder
 
         public Node GetRoot()
         {
-            Node parent = this;
-            while(parent.parent != null)
+            Node root = this;
+            while(root.parent != null)
             {
-                parent = parent.Parent;
+                root = root.Parent;
             }
 
-            return parent;
+            return root;
         }
 
         public Rectangle Bounds

@@ -114,9 +114,9 @@ namespace GalacticThunder
         {
             levelCompleteTriggerTimer.Stop();
 
-            foreach (LevelStructure structure1 in LevelStructure.LevelStructures)
+            foreach (LevelStructure structure in LevelStructure.LevelStructures)
             {
-                structure1.Speed = Config.StageSixForegroundSpeed;
+                structure.Speed = Config.StageSixForegroundSpeed;
                 
             }
             

@@ -141,22 +141,22 @@ namespace GalacticThunder
 					// the middle.
 					if (Position.Y >= Config.ScreenHeight / 2)
 					{
-						EliteWarShip temp1 = new EliteWarShip(Config.EliteWarShipSpriteSheet);
+						EliteWarShip escort = new EliteWarShip(Config.EliteWarShipSpriteSheet);
 						// The x position is one unit less than the sprite's half-width past the
 						// right edge, so the escort starts just barely overlapping the screen.
-						temp1.Position = new Vector2(Config.ScreenWidth + temp1.Sprite.Origin.X - 1,
+						escort.Position = new Vector2(Config.ScreenWidth + escort.Sprite.Origin.X - 1,
 							(Config.ScreenHeight / 2) - 210);
-						temp1.Speed = Config.EliteWarShipSpeed;
-						temp1.Direction = new Vector2(-1, 0);
+						escort.Speed = Config.EliteWarShipSpeed;
+						escort.Direction = new Vector2(-1, 0);
 
 					}
 					else
 					{
-						EliteWarShip temp2 = new EliteWarShip(Config.EliteWarShipSpriteSheet);
-						temp2.Position = new Vector2(Config.ScreenWidth + temp2.Sprite.Origin.X - 1,
+						EliteWarShip escort = new EliteWarShip(Config.EliteWarShipSpriteSheet);
+						escort.Position = new Vector2(Config.ScreenWidth + escort.Sprite.Origin.X - 1,
 							(Config.ScreenHeight / 2) + 210);
-						temp2.Speed = Config.EliteWarShipSpeed;
-						temp2.Direction = new Vector2(-1, 0);
+						escort.Speed = Config.EliteWarShipSpeed;
+						escort.Direction = new Vector2(-1, 0);
 					}
 					
 					break;
@@ -166,20 +166,20 @@ namespace GalacticThunder
 				{
 					if (Position.Y >= Config.ScreenHeight / 2)
 					{
-						SonicFighter temp1 = new SonicFighter(Config.SonicFighterSpriteSheet);
-						temp1.Position = new Vector2(Config.ScreenWidth + temp1.Sprite.Origin.X - 1,
+						SonicFighter escort = new SonicFighter(Config.SonicFighterSpriteSheet);
+						escort.Position = new Vector2(Config.ScreenWidth + escort.Sprite.Origin.X - 1,
 							(Config.ScreenHeight / 2) - 210);
-						temp1.Speed = Config.SonicFighterSpeed;
-						temp1.Direction = new Vector2(-1, 0);
+						escort.Speed = Config.SonicFighterSpeed;
+						escort.Direction = new Vector2(-1, 0);
 
 					}
 					else
 					{
-						SonicFighter temp2 = new SonicFighter(Config.SonicFighterSpriteSheet);
-						temp2.Position = new Vector2(Config.ScreenWidth + temp2.Sprite.Origin.X - 1,
+						SonicFighter escort = new SonicFighter(Config.SonicFighterSpriteSheet);
+						escort.Position = new Vector2(Config.ScreenWidth + escort.Sprite.Origin.X - 1,
 							(Config.ScreenHeight / 2) + 210);
-						temp2.Speed = Config.SonicFighterSpeed;
-						temp2.Direction = new Vector2(-1, 0);
+						escort.Speed = Config.SonicFighterSpeed;
+						escort.Direction = new Vector2(-1, 0);
 	
 					}
 					break;
@@ -598,13 +598,13 @@ namespace GalacticThunder
 
 					AudioManager.PlaySound(SoundName.BossThreeLaserFire, 0.3f * Config.MasterVolumeMultiplier, 0.0f, 0.0f);
 
-					ProjectileBossFiveLaser dummyTemp1 = new ProjectileBossFiveLaser(Config.StageFiveBossLaserSpriteSheet);
-					dummyTemp1.CollisionList = PlayerShip.PlayerShips;
-					dummyTemp1.Position = position + positionOffset;
-					dummyTemp1.Direction = direction;
-					dummyTemp1.Speed = 0;
-					dummyTemp1.Damage = Config.StageFiveBossLaserDamage;
-					dummyTemp1.ExplosionSpriteSheet = null;
+					ProjectileBossFiveLaser laser = new ProjectileBossFiveLaser(Config.StageFiveBossLaserSpriteSheet);
+					laser.CollisionList = PlayerShip.PlayerShips;
+					laser.Position = position + positionOffset;
+					laser.Direction = direction;
+					laser.Speed = 0;
+					laser.Damage = Config.StageFiveBossLaserDamage;
+					laser.ExplosionSpriteSheet = null;
 
 					Vector2 muzzleOffset;
 

@@ -410,62 +410,62 @@ namespace GalacticThunder
                 if (!Game1.GameResetting)
                 {
                     AudioManager.PlaySound(SoundName.LargeExplosionOne, (float)random.NextDouble() * Config.MasterVolumeMultiplier * .5f, -.5f, 0);
-                    SpriteSheet aExplode;
+                    SpriteSheet explosion;
                     // The upper bound is exclusive, so the value is 1 to 15 and the default case
                     // is never taken.
                     int currentExplosion = random.Next(1, 16);
                     switch (currentExplosion)
                     {
                         case 1:
-                            aExplode = Config.ExplosionOne;
+                            explosion = Config.ExplosionOne;
                             break;
                         case 2:
-                            aExplode = Config.ExplosionTwo;
+                            explosion = Config.ExplosionTwo;
                             break;
                         case 3:
-                            aExplode = Config.ExplosionThree;
+                            explosion = Config.ExplosionThree;
                             break;
                         case 4:
-                            aExplode = Config.ExplosionFour;
+                            explosion = Config.ExplosionFour;
                             break;
                         case 5:
-                            aExplode = Config.ExplosionFive;
+                            explosion = Config.ExplosionFive;
                             break;
                         case 6:
-                            aExplode = Config.ExplosionSix;
+                            explosion = Config.ExplosionSix;
                             break;
                         case 7:
-                            aExplode = Config.ExplosionSeven;
+                            explosion = Config.ExplosionSeven;
                             break;
                         case 8:
-                            aExplode = Config.ExplosionEight;
+                            explosion = Config.ExplosionEight;
                             break;
                         case 9:
-                            aExplode = Config.ExplosionNine;
+                            explosion = Config.ExplosionNine;
                             break;
                         case 10:
-                            aExplode = Config.ExplosionTen;
+                            explosion = Config.ExplosionTen;
                             break;
                         case 11:
-                            aExplode = Config.ExplosionEleven;
+                            explosion = Config.ExplosionEleven;
                             break;
                         case 12:
-                            aExplode = Config.ExplosionTwelve;
+                            explosion = Config.ExplosionTwelve;
                             break;
                         case 13:
-                            aExplode = Config.ExplosionThirteen;
+                            explosion = Config.ExplosionThirteen;
                             break;
                         case 14:
-                            aExplode = Config.ExplosionFourteen;
+                            explosion = Config.ExplosionFourteen;
                             break;
                         case 15:
-                            aExplode = Config.ExplosionFifteen;
+                            explosion = Config.ExplosionFifteen;
                             break;
                         default:
-                            aExplode = Config.ExplosionFifteen;
+                            explosion = Config.ExplosionFifteen;
                             break;
                     }
-                    EffectNode expl = new EffectNode(aExplode, new Vector2(this.Position.X + random.Next(-Config.StageThreeBossWidth / 2, Config.StageThreeBossWidth / 2), this.Position.Y + random.Next(-Config.StageThreeBossHeight / 2, Config.StageThreeBossHeight / 2)));
+                    EffectNode expl = new EffectNode(explosion, new Vector2(this.Position.X + random.Next(-Config.StageThreeBossWidth / 2, Config.StageThreeBossWidth / 2), this.Position.Y + random.Next(-Config.StageThreeBossHeight / 2, Config.StageThreeBossHeight / 2)));
 
                     if (Config.RumbleOn)
                     {

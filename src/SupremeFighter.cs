@@ -355,35 +355,35 @@ namespace GalacticThunder
             {
                 // The two missiles leave 35 px ahead of the muzzle, one 45 px below and one 44 px
                 // above.
-                Vector2 missileTopOffset = new Vector2(35f, 45f);
-                Vector2 missileBottomOffset = new Vector2(35f, -44f);
+                Vector2 missileLowerOffset = new Vector2(35f, 45f);
+                Vector2 missileUpperOffset = new Vector2(35f, -44f);
 
                 AudioManager.PlaySound(SoundName.BombLaunch, 1f * Config.MasterVolumeMultiplier, -0.5f);
-                ProjectileMissile missileTop = new ProjectileMissile(Config.MissileSpriteSheet, false);
-                missileTop.CollisionList = PlayerShip.PlayerShips;
-                missileTop.Position = position + missileTopOffset;
-                missileTop.Direction = direction;
-                missileTop.Speed = Config.SupremeFighterBulletSpeed;
+                ProjectileMissile missileLower = new ProjectileMissile(Config.MissileSpriteSheet, false);
+                missileLower.CollisionList = PlayerShip.PlayerShips;
+                missileLower.Position = position + missileLowerOffset;
+                missileLower.Direction = direction;
+                missileLower.Speed = Config.SupremeFighterBulletSpeed;
                 // Keeps the missile faster than the ship. For example, a ship at 6 after the 1.5x
                 // boost and a missile speed of 5 gives a missile speed of 7.
-                if (missileTop.Speed <= Speed)
+                if (missileLower.Speed <= Speed)
                 {
-                    missileTop.Speed += 2f;
+                    missileLower.Speed += 2f;
                 }
-                missileTop.Damage = Config.SupremeFighterBulletDamage;
-                missileTop.ExplosionSpriteSheet = Config.ProjectileExplosion;
+                missileLower.Damage = Config.SupremeFighterBulletDamage;
+                missileLower.ExplosionSpriteSheet = Config.ProjectileExplosion;
 
-                ProjectileMissile missileBottom = new ProjectileMissile(Config.MissileSpriteSheet, false);
-                missileBottom.CollisionList = PlayerShip.PlayerShips;
-                missileBottom.Position = position + missileBottomOffset;
-                missileBottom.Direction = direction;
-                missileBottom.Speed = Config.SupremeFighterBulletSpeed;
-                if (missileBottom.Speed <= Speed)
+                ProjectileMissile missileUpper = new ProjectileMissile(Config.MissileSpriteSheet, false);
+                missileUpper.CollisionList = PlayerShip.PlayerShips;
+                missileUpper.Position = position + missileUpperOffset;
+                missileUpper.Direction = direction;
+                missileUpper.Speed = Config.SupremeFighterBulletSpeed;
+                if (missileUpper.Speed <= Speed)
                 {
-                    missileBottom.Speed += 2f;
+                    missileUpper.Speed += 2f;
                 }
-                missileBottom.Damage = Config.SupremeFighterBulletDamage;
-                missileBottom.ExplosionSpriteSheet = Config.ProjectileExplosion;
+                missileUpper.Damage = Config.SupremeFighterBulletDamage;
+                missileUpper.ExplosionSpriteSheet = Config.ProjectileExplosion;
             }
         }
 
