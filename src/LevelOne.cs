@@ -204,21 +204,17 @@ namespace GalacticThunder
 
             timeCursor = 28;
 
-            // From slot 28 onward the floor and ceiling use a literal speed of 3f instead of
-            // SpaceStationForegroundSpeed. Turrets placed on these sections still use
-            // SpaceStationForegroundSpeed. They only stay aligned with the floor as long as the
-            // two values are equal.
             AddItem(ItemType.StageOne_FloorSectionOne,
                 Config.ScreenHeight - Config.FloorSectionOneHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.StageOne_CeilingSection,
                 0 + Config.CeilingSectionHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             timeCursor = 29;
 
-            // This turret follows the 3f-speed floor section One, so it uses floorOneTurretOffset.
+            // This turret follows floor section One, so it uses floorOneTurretOffset.
             AddItem(ItemType.EnemyTurret,
                 Config.ScreenHeight - floorOneTurretOffset,
                 Config.SpaceStationForegroundSpeed);
@@ -233,11 +229,11 @@ namespace GalacticThunder
 
             AddItem(ItemType.StageOne_FloorSectionTwo,
                 Config.ScreenHeight - Config.FloorSectionTwoHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.StageOne_CeilingSection,
                 0 + Config.CeilingSectionHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.CommonPirateShip,
                 ViewCenter + 50,
@@ -253,11 +249,11 @@ namespace GalacticThunder
 
             AddItem(ItemType.StageOne_FloorSectionThree,
                 Config.ScreenHeight - Config.FloorSectionThreeHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.StageOne_CeilingSection,
                 0 + Config.CeilingSectionHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             timeCursor = 37;
 
@@ -282,11 +278,11 @@ namespace GalacticThunder
 
             AddItem(ItemType.StageOne_FloorSectionOne,
                 Config.ScreenHeight - Config.FloorSectionOneHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.StageOne_CeilingSection,
                 0 + Config.CeilingSectionHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             timeCursor = 43;
 
@@ -310,11 +306,11 @@ namespace GalacticThunder
 
             AddItem(ItemType.StageOne_FloorSectionTwo,
                 Config.ScreenHeight - Config.FloorSectionTwoHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
            AddItem(ItemType.StageOne_CeilingSection,
                  0 + Config.CeilingSectionHeight / 2,
-                 3f);
+                 Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.CommonPirateShip,
                   ViewCenter - 50,
@@ -339,11 +335,11 @@ namespace GalacticThunder
 
             AddItem(ItemType.StageOne_FloorSectionThree,
                 Config.ScreenHeight - Config.FloorSectionThreeHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.StageOne_CeilingSection,
                 0 + Config.CeilingSectionHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             timeCursor = 51;
 
@@ -368,11 +364,11 @@ namespace GalacticThunder
 
             AddItem(ItemType.StageOne_FloorSectionOne,
                    Config.ScreenHeight - Config.FloorSectionOneHeight / 2,
-                   3f);
+                   Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.StageOne_CeilingSection,
                 0 + Config.CeilingSectionHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
              AddItem(ItemType.EnemySphere,
                 ViewCenter + 50,
@@ -405,11 +401,11 @@ namespace GalacticThunder
 
             AddItem(ItemType.StageOne_FloorSectionTwo,
                 Config.ScreenHeight - Config.FloorSectionTwoHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             AddItem(ItemType.StageOne_CeilingSection,
                 0 + Config.CeilingSectionHeight / 2,
-                3f);
+                Config.SpaceStationForegroundSpeed);
 
             // This turret is added in the same slot as floor section Two, unlike earlier turrets,
             // which are added a slot later.

@@ -117,9 +117,7 @@ namespace GalacticThunder
 
 
             SingleMainWeapon = new AttachmentSingle(Config.BlankSpriteSheet);
-            // FLICKER_FREQUENCY (15) doubles as the forward offset of the main gun here. Changing
-            // the flash rate also moves this weapon.
-            SingleMainWeapon.Position = new Vector2(Sprite.Origin.X + FLICKER_FREQUENCY, (Sprite.Origin.Y - 10));
+            SingleMainWeapon.Position = new Vector2(Sprite.Origin.X + 15, (Sprite.Origin.Y - 10));
             SingleMainWeapon.SetParent(this);
             // Of the attachments, only the single main weapon is made active here. The others are
             // created inactive.
